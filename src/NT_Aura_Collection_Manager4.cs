@@ -1,0 +1,433 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class NT_Aura_Collection_Manager4 : MonoBehaviour
+{
+	public GameObject EndFirework;
+
+	public GameObject GreenFirework;
+
+	public GameObject YellowFirework;
+
+	public GameObject BlueFirework;
+
+	public GameObject RedFirework;
+
+	public GameObject OrangeFirework;
+
+	public GameObject IndigoFirework;
+
+	public GameObject VioletFirework;
+
+	public GameObject WhiteFirework;
+
+	public GameObject MagentaFirework;
+
+	public GameObject PinkFirework;
+
+	public GameObject TurquoiseFirework;
+
+	public GameObject GreenShockwave;
+
+	public GameObject YellowShockwave;
+
+	public GameObject BlueShockwave;
+
+	public GameObject RedShockwave;
+
+	public GameObject OrangeShockwave;
+
+	public GameObject IndigoShockwave;
+
+	public GameObject VioletShockwave;
+
+	public GameObject WhiteShockwave;
+
+	public GameObject MagentaShockwave;
+
+	public GameObject PinkShockwave;
+
+	public GameObject TurquoiseShockwave;
+
+	public int Yellows;
+
+	public int Greens;
+
+	public int Blues;
+
+	public int Reds;
+
+	public int Oranges;
+
+	public int Indigos;
+
+	public int Violets;
+
+	public int Whites;
+
+	public int Magentas;
+
+	public int Pinks;
+
+	public int Turquoises;
+
+	public static int Total;
+
+	public AudioClip Collect_Yellow;
+
+	public AudioClip Collect_Green;
+
+	public AudioClip Collect_Blue;
+
+	public AudioClip Collect_Red;
+
+	public AudioClip Collect_Orange;
+
+	public AudioClip Collect_Indigo;
+
+	public AudioClip Collect_Violet;
+
+	public AudioClip Collect_White;
+
+	public AudioClip Collect_Magenta;
+
+	public AudioClip Collect_Pink;
+
+	public AudioClip Collect_Turquoise;
+
+	public AudioClip A_Yellow_First;
+
+	public AudioClip A_Green_First;
+
+	public AudioClip A_Blue_First;
+
+	public AudioClip A_Red_First;
+
+	public AudioClip A_Orange_First;
+
+	public AudioClip A_Indigo_First;
+
+	public AudioClip A_Violet_First;
+
+	public AudioClip A_White_First;
+
+	public AudioClip A_Magenta_First;
+
+	public AudioClip A_Pink_First;
+
+	public AudioClip A_Turquoise_First;
+
+	public Texture2D h00;
+
+	public Texture2D h10;
+
+	public Texture2D h20;
+
+	public Texture2D h30;
+
+	public Texture2D h40;
+
+	public Texture2D h50;
+
+	public Texture2D h60;
+
+	public Texture2D h70;
+
+	public Texture2D h80;
+
+	public Texture2D h90;
+
+	public Texture2D h100;
+
+	static NT_Aura_Collection_Manager4()
+	{
+		Total = 0;
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Yellow")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Yellows = checked(Yellows + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Yellow);
+			UnityEngine.Object.Instantiate(YellowFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(YellowShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Green")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Greens = checked(Greens + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Green);
+			UnityEngine.Object.Instantiate(GreenFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(GreenShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Blue")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Blues = checked(Blues + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Blue);
+			UnityEngine.Object.Instantiate(BlueFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(BlueShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Red")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Reds = checked(Reds + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Red);
+			UnityEngine.Object.Instantiate(RedFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(RedShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Orange")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Oranges = checked(Oranges + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Orange);
+			UnityEngine.Object.Instantiate(OrangeFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(OrangeShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Indigo")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Indigos = checked(Indigos + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Indigo);
+			UnityEngine.Object.Instantiate(IndigoFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(IndigoShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Violet")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Violets = checked(Violets + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Violet);
+			UnityEngine.Object.Instantiate(VioletFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(VioletShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_White")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Whites = checked(Whites + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_White);
+			UnityEngine.Object.Instantiate(WhiteFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(WhiteShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Magenta")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Magentas = checked(Magentas + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Magenta);
+			UnityEngine.Object.Instantiate(MagentaFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(MagentaShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Pink")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Pinks = checked(Pinks + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Pink);
+			UnityEngine.Object.Instantiate(PinkFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(PinkShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Turquoise")
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			Turquoises = checked(Turquoises + 1);
+			Total = checked(Total + 10);
+			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
+			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Turquoise);
+			UnityEngine.Object.Instantiate(TurquoiseFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(TurquoiseShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Yellow" && Yellows == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Yellow_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Green" && Greens == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Green_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Blue" && Blues == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Blue_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Red" && Reds == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Red_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Orange" && Oranges == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Orange_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Indigo" && Indigos == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Indigo_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Violet" && Violets == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Violet_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_White" && Whites == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_White_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Magenta" && Magentas == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Magenta_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Pink" && Pinks == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Pink_First);
+		}
+		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
+		{
+			((UnityEngine.Component)this).audio.PlayOneShot(A_Turquoise_First);
+		}
+		if (Total <= 99 || Total >= 140)
+		{
+			return;
+		}
+		UnityEngine.Object.Instantiate(EndFirework, ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.forward * 20f, ((UnityEngine.Component)this).transform.rotation);
+		UnityEngine.Screen.showCursor = true;
+		UnityEngine.Screen.lockCursor = false;
+		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("CharacterMotor")).enabled = false;
+		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("MouseLook")).enabled = false;
+		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("FPSInputController")).enabled = false;
+		GameObject mainCamera = UnityEngine.GameObject.FindWithTag("MainCamera");
+		((UnityEngine.Behaviour)mainCamera.GetComponent("MouseLook")).enabled = false;
+		GameObject continueButton = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
+		NT_Menu_Complete4 continueComplete = continueButton.GetComponent<NT_Menu_Complete4>();
+		((UnityEngine.Behaviour)continueComplete).enabled = true;
+		GameObject completeMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuMainComplete");
+		((UnityEngine.Behaviour)completeMenuItem.GetComponent<NT_Menu_Complete4>()).enabled = true;
+		completeMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Complete");
+		((UnityEngine.Behaviour)completeMenuItem.GetComponent<NT_Menu_Complete4>()).enabled = true;
+		GameObject mainCompleteButton = UnityEngine.GameObject.FindWithTag("G_MenuMainComplete");
+		((UnityEngine.Behaviour)mainCompleteButton.guiTexture).enabled = true;
+		GameObject completeTextureItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Complete");
+		((UnityEngine.Behaviour)completeTextureItem.guiTexture).enabled = true;
+		completeTextureItem = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
+		((UnityEngine.Behaviour)completeTextureItem.guiTexture).enabled = true;
+		GameObject completedText = UnityEngine.GameObject.FindWithTag("T_Completed");
+		((UnityEngine.Behaviour)completedText.guiText).enabled = true;
+		GameObject pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuMain");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuResume");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuQuit");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuColors");
+		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		Total = 150;
+	}
+
+	public virtual void Update()
+	{
+		GameObject colorWheel = UnityEngine.GameObject.Find("G_ColorWheel");
+		if (Total < 10)
+		{
+			colorWheel.guiTexture.texture = (Texture)h00;
+		}
+		else
+		{
+			if (Total < 20)
+			{
+				colorWheel.guiTexture.texture = (Texture)h10;
+			}
+			else
+			{
+				if (Total < 30)
+				{
+					colorWheel.guiTexture.texture = (Texture)h20;
+				}
+				else
+				{
+					if (Total < 40)
+					{
+						colorWheel.guiTexture.texture = (Texture)h30;
+					}
+					else
+					{
+						if (Total < 50)
+						{
+							colorWheel.guiTexture.texture = (Texture)h40;
+						}
+						else
+						{
+							if (Total < 60)
+							{
+								colorWheel.guiTexture.texture = (Texture)h50;
+							}
+							else
+							{
+								if (Total < 70)
+								{
+									colorWheel.guiTexture.texture = (Texture)h60;
+								}
+								else
+								{
+									if (Total < 80)
+									{
+										colorWheel.guiTexture.texture = (Texture)h70;
+									}
+									else
+									{
+										if (Total < 90)
+										{
+											colorWheel.guiTexture.texture = (Texture)h80;
+										}
+										else
+										{
+											if (Total < 99)
+											{
+												colorWheel.guiTexture.texture = (Texture)h90;
+											}
+											else
+											{
+												if (Total > 99)
+												{
+													colorWheel.guiTexture.texture = (Texture)h100;
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+
+	public virtual void Start()
+	{
+		Total = 0;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,412 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class NT_Aura_Collection_Manager5 : MonoBehaviour
+{
+	public GameObject EndFirework;
+
+	public GameObject GreenFirework;
+
+	public GameObject YellowFirework;
+
+	public GameObject BlueFirework;
+
+	public GameObject RedFirework;
+
+	public GameObject OrangeFirework;
+
+	public GameObject IndigoFirework;
+
+	public GameObject VioletFirework;
+
+	public GameObject WhiteFirework;
+
+	public GameObject MagentaFirework;
+
+	public GameObject PinkFirework;
+
+	public GameObject TurquoiseFirework;
+
+	public GameObject GreenShockwave;
+
+	public GameObject YellowShockwave;
+
+	public GameObject BlueShockwave;
+
+	public GameObject RedShockwave;
+
+	public GameObject OrangeShockwave;
+
+	public GameObject IndigoShockwave;
+
+	public GameObject VioletShockwave;
+
+	public GameObject WhiteShockwave;
+
+	public GameObject MagentaShockwave;
+
+	public GameObject PinkShockwave;
+
+	public GameObject TurquoiseShockwave;
+
+	public int Yellows;
+
+	public int Greens;
+
+	public int Blues;
+
+	public int Reds;
+
+	public int Oranges;
+
+	public int Indigos;
+
+	public int Violets;
+
+	public int Whites;
+
+	public int Magentas;
+
+	public int Pinks;
+
+	public int Turquoises;
+
+	public static int Total;
+
+	public AudioClip Collect_Yellow;
+
+	public AudioClip Collect_Green;
+
+	public AudioClip Collect_Blue;
+
+	public AudioClip Collect_Red;
+
+	public AudioClip Collect_Orange;
+
+	public AudioClip Collect_Indigo;
+
+	public AudioClip Collect_Violet;
+
+	public AudioClip Collect_White;
+
+	public AudioClip Collect_Magenta;
+
+	public AudioClip Collect_Pink;
+
+	public AudioClip Collect_Turquoise;
+
+	public AudioClip A_Yellow_First;
+
+	public AudioClip A_Green_First;
+
+	public AudioClip A_Blue_First;
+
+	public AudioClip A_Red_First;
+
+	public AudioClip A_Orange_First;
+
+	public AudioClip A_Indigo_First;
+
+	public AudioClip A_Violet_First;
+
+	public AudioClip A_White_First;
+
+	public AudioClip A_Magenta_First;
+
+	public AudioClip A_Pink_First;
+
+	public AudioClip A_Turquoise_First;
+
+	public Texture2D h00;
+
+	public Texture2D h10;
+
+	public Texture2D h20;
+
+	public Texture2D h30;
+
+	public Texture2D h40;
+
+	public Texture2D h50;
+
+	public Texture2D h60;
+
+	public Texture2D h70;
+
+	public Texture2D h80;
+
+	public Texture2D h90;
+
+	public Texture2D h100;
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (((Component)other).gameObject.tag == "Aura_Yellow")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Yellows++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Yellow);
+			UnityEngine.Object.Instantiate(YellowFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(YellowShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Green")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Greens++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Green);
+			UnityEngine.Object.Instantiate(GreenFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(GreenShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Blue")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Blues++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Blue);
+			UnityEngine.Object.Instantiate(BlueFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(BlueShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Red")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Reds++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Red);
+			UnityEngine.Object.Instantiate(RedFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(RedShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Orange")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Oranges++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Orange);
+			UnityEngine.Object.Instantiate(OrangeFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(OrangeShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Indigo")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Indigos++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Indigo);
+			UnityEngine.Object.Instantiate(IndigoFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(IndigoShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Violet")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Violets++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Violet);
+			UnityEngine.Object.Instantiate(VioletFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(VioletShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_White")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Whites++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_White);
+			UnityEngine.Object.Instantiate(WhiteFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(WhiteShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Magenta")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Magentas++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Magenta);
+			UnityEngine.Object.Instantiate(MagentaFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(MagentaShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Pink")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Pinks++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Pink);
+			UnityEngine.Object.Instantiate(PinkFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(PinkShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		else if (((Component)other).gameObject.tag == "Aura_Turquoise")
+		{
+			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			Turquoises++;
+			Total += 10;
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
+			((Component)this).audio.PlayOneShot(Collect_Turquoise);
+			UnityEngine.Object.Instantiate(TurquoiseFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(TurquoiseShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Yellow" && Yellows == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Yellow_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Green" && Greens == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Green_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Blue" && Blues == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Blue_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Red" && Reds == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Red_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Orange" && Oranges == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Orange_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Indigo" && Indigos == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Indigo_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Violet" && Violets == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Violet_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_White" && Whites == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_White_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Magenta" && Magentas == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Magenta_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Pink" && Pinks == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Pink_First);
+		}
+		if (((Component)other).gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
+		{
+			((Component)this).audio.PlayOneShot(A_Turquoise_First);
+		}
+		if (Total > 99 && Total < 140)
+		{
+			UnityEngine.Object.Instantiate(EndFirework, ((Component)this).transform.position + ((Component)this).transform.forward * 20f, ((Component)this).transform.rotation);
+			Screen.showCursor = true;
+			Screen.lockCursor = false;
+			RuntimeServices.SetProperty(((Component)this).GetComponent("CharacterMotor"), "enabled", false);
+			RuntimeServices.SetProperty(((Component)this).GetComponent("MouseLook"), "enabled", false);
+			RuntimeServices.SetProperty(((Component)this).GetComponent("FPSInputController"), "enabled", false);
+			GameObject gameObject = GameObject.FindWithTag("MainCamera");
+			Component component = gameObject.GetComponent("MouseLook");
+			RuntimeServices.SetProperty(component, "enabled", false);
+			GameObject gameObject2 = GameObject.FindWithTag("G_MenuContinue");
+			Component component2 = gameObject2.GetComponent("NT_Menu_Complete5");
+			RuntimeServices.SetProperty(component2, "enabled", true);
+			GameObject gameObject3 = GameObject.FindWithTag("G_MenuMainComplete");
+			Component component3 = gameObject3.GetComponent("NT_Menu_Complete5");
+			RuntimeServices.SetProperty(component3, "enabled", true);
+			gameObject3 = GameObject.FindWithTag("G_MenuTree_Complete");
+			component3 = gameObject3.GetComponent("NT_Menu_Complete5");
+			RuntimeServices.SetProperty(component3, "enabled", true);
+			GameObject gameObject4 = GameObject.FindWithTag("G_MenuMainComplete");
+			GUITexture gUITexture = gameObject4.guiTexture;
+			((Behaviour)gUITexture).enabled = true;
+			GameObject gameObject5 = GameObject.FindWithTag("G_MenuTree_Complete");
+			GUITexture gUITexture2 = gameObject5.guiTexture;
+			((Behaviour)gUITexture2).enabled = true;
+			GameObject gameObject6 = GameObject.FindWithTag("G_MenuContinue");
+			GUITexture gUITexture3 = gameObject6.guiTexture;
+			((Behaviour)gUITexture3).enabled = true;
+			GameObject gameObject7 = GameObject.FindWithTag("T_Completed");
+			GUIText gUIText = gameObject7.guiText;
+			((Behaviour)gUIText).enabled = true;
+			GameObject gameObject8 = GameObject.FindWithTag("G_MenuMain");
+			Component component4 = gameObject8.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			gameObject8 = GameObject.FindWithTag("G_MenuRestart");
+			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			gameObject8 = GameObject.FindWithTag("G_MenuResume");
+			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			gameObject8 = GameObject.FindWithTag("G_MenuTree_Pause");
+			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			GameObject gameObject9 = GameObject.FindWithTag("G_MenuQuit");
+			component4 = gameObject9.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			gameObject8 = GameObject.FindWithTag("G_MenuColors");
+			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
+			RuntimeServices.SetProperty(component4, "enabled", false);
+			Total = 150;
+		}
+	}
+
+	public virtual void Update()
+	{
+		GameObject gameObject = GameObject.Find("G_ColorWheel");
+		if (Total < 10)
+		{
+			gameObject.guiTexture.texture = h00;
+		}
+		else if (Total < 20)
+		{
+			gameObject.guiTexture.texture = h10;
+		}
+		else if (Total < 30)
+		{
+			gameObject.guiTexture.texture = h20;
+		}
+		else if (Total < 40)
+		{
+			gameObject.guiTexture.texture = h30;
+		}
+		else if (Total < 50)
+		{
+			gameObject.guiTexture.texture = h40;
+		}
+		else if (Total < 60)
+		{
+			gameObject.guiTexture.texture = h50;
+		}
+		else if (Total < 70)
+		{
+			gameObject.guiTexture.texture = h60;
+		}
+		else if (Total < 80)
+		{
+			gameObject.guiTexture.texture = h70;
+		}
+		else if (Total < 90)
+		{
+			gameObject.guiTexture.texture = h80;
+		}
+		else if (Total < 99)
+		{
+			gameObject.guiTexture.texture = h90;
+		}
+		else if (Total > 99)
+		{
+			gameObject.guiTexture.texture = h100;
+		}
+	}
+
+	public virtual void Start()
+	{
+		Total = 0;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
