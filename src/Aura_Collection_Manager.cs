@@ -283,39 +283,39 @@ public class Aura_Collection_Manager : MonoBehaviour {
 			
 			//Menu
 			GameObject Button_Continue = GameObject.FindWithTag("Button_Continue");
-			Behaviour Menu_Completed = (Behaviour)Button_Continue.GetComponent("Menu_Completed");
+			Behaviour Menu_Completed = (Behaviour)Button_Continue.GetComponent("Menu_Completed_Trek01");
 			Menu_Completed.enabled = true;
 			
 			GameObject Button_NextLevel = GameObject.FindWithTag("Button_NextLevel");
-			Menu_Completed = (Behaviour)Button_NextLevel.GetComponent("Menu_Completed");
+			Menu_Completed = (Behaviour)Button_NextLevel.GetComponent("Menu_Completed_Trek01");
 			Menu_Completed.enabled = true;
 			
 			GameObject tree = GameObject.FindWithTag("MenuTree_Completed");
-			Menu_Completed = (Behaviour)tree.GetComponent("Menu_Completed");
+			Menu_Completed = (Behaviour)tree.GetComponent("Menu_Completed_Trek01");
 			Menu_Completed.enabled = true;
 			
 			GameObject Button_Menu = GameObject.FindWithTag("Button_Menu");
-			Behaviour Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu");
+			Behaviour Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			Button_Menu = GameObject.FindWithTag("Button_Restart");
-			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu");
+			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			Button_Menu = GameObject.FindWithTag("Button_Resume");
-			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu");
+			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			GameObject tree2 = GameObject.FindWithTag("MenuTree_Escape");
-			Menu_Escape_Menu = (Behaviour)tree2.GetComponent("Menu_Escape_Menu");
+			Menu_Escape_Menu = (Behaviour)tree2.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			Button_Menu = GameObject.FindWithTag("Button_Quit");
-			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu");
+			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			Button_Menu = GameObject.FindWithTag("Button_Settings");
-			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu");
+			Menu_Escape_Menu = (Behaviour)Button_Menu.GetComponent("Menu_Escape_Menu_Trek01");
 			Menu_Escape_Menu.enabled = false;
 			
 			GameObject gui = GameObject.FindWithTag("Text_Completed_Words");

@@ -290,21 +290,21 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 			GameObject gameObject2 = GameObject.FindWithTag("Button_Continue");
 			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Completed_Trek01"), "enabled", true);
 			GameObject gameObject3 = GameObject.FindWithTag("Button_NextLevel");
-			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed"), "enabled", true);
+			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed_Trek01"), "enabled", true);
 			gameObject3 = GameObject.FindWithTag("MenuTree_Completed");
-			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed"), "enabled", true);
+			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed_Trek01"), "enabled", true);
 			gameObject2 = GameObject.FindWithTag("Button_Menu");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu"), "enabled", false);
+			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			gameObject2 = GameObject.FindWithTag("Button_Restart");
 			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			gameObject2 = GameObject.FindWithTag("Button_Resume");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu"), "enabled", false);
+			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			gameObject2 = GameObject.FindWithTag("MenuTree_Escape");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu"), "enabled", false);
+			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			GameObject gameObject4 = GameObject.FindWithTag("Button_Quit");
-			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu"), "enabled", false);
+			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			gameObject4 = GameObject.FindWithTag("Button_Settings");
-			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu"), "enabled", false);
+			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			UnityEngine.Object.Instantiate(EndFirework, transform.position + transform.forward * 20f, transform.rotation);
 			Total = 150;
 		}
