@@ -17,11 +17,11 @@ public class NT_MenuContinue5 : UnityEngine.MonoBehaviour
             UnityEngine.GameObject gameObject = UnityEngine.GameObject.FindWithTag("Control");
             ((UnityEngine.Behaviour)gameObject.GetComponentInChildren<FirstPersonControl>()).enabled = true;
             UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
-            ((UnityEngine.Behaviour)gameObject2.GetComponentInChildren<NT_MenuContinue3>()).enabled = false;
+            ((UnityEngine.Behaviour)gameObject2.GetComponentInChildren<NT_MenuContinue5>()).enabled = false;
             UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
-            ((UnityEngine.Behaviour)gameObject3.GetComponentInChildren<NT_MenuRestart3>()).enabled = false;
+            ((UnityEngine.Behaviour)gameObject3.GetComponentInChildren<NT_MenuRestart5>()).enabled = false;
             UnityEngine.GameObject gameObject4 = UnityEngine.GameObject.FindWithTag("G_MenuMain");
-            ((UnityEngine.Behaviour)gameObject4.GetComponentInChildren<NT_MenuReturnto3>()).enabled = false;
+            ((UnityEngine.Behaviour)gameObject4.GetComponentInChildren<NT_MenuReturnto5>()).enabled = false;
             UnityEngine.GameObject gameObject5 = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
             UnityEngine.GUITexture guiTexture = gameObject5.guiTexture;
             ((UnityEngine.Behaviour)guiTexture).enabled = false;

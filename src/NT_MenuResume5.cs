@@ -8,11 +8,11 @@ if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)) {
 				GameObject Control = GameObject.FindWithTag( "Control" );
 				Control.GetComponentInChildren<FirstPersonControl>().enabled = true;
 				GameObject MenuResume = GameObject.FindWithTag( "G_MenuResume" );
-				MenuResume.GetComponentInChildren<NT_MenuResume4>().enabled = false;
+				MenuResume.GetComponentInChildren<NT_MenuResume5>().enabled = false;
 				GameObject MenuRestart = GameObject.FindWithTag( "G_MenuRestart" );
-				MenuRestart.GetComponentInChildren<NT_MenuRestart4>().enabled = false;
+				MenuRestart.GetComponentInChildren<NT_MenuRestart5>().enabled = false;
 				GameObject MenuMain = GameObject.FindWithTag( "G_MenuMain" );
-				MenuMain.GetComponentInChildren<NT_MenuReturnto4>().enabled = false;
+				MenuMain.GetComponentInChildren<NT_MenuReturnto5>().enabled = false;
 
 				GameObject GResume = GameObject.FindWithTag( "G_MenuResume" );
 				GResume.guiTexture.enabled = false;
