@@ -22,13 +22,7 @@ public static class LevelScene
         player.AddComponent<FPSInputController>();
         TManager manager = Filled(player.AddComponent<TManager>());
 
-        GameObject camera = Make("Main Camera", "MainCamera");
-        camera.AddComponent<Camera>();
-        Hidden(camera.AddComponent<GUITexture>()).color = new Color(0, 0, 0, 0);
-        camera.AddComponent<MouseLook>();
-        camera.AddComponent<DepthOfField>().enabled = false;
-        camera.AddComponent<NT_CameraFade>();
-        Make("Fade", "Untagged").AddComponent<Fade>();
+        MainCamera();
 
         Make("G_Orb_TOTAL_Text", "T_Colorpoints").AddComponent<GUIText>();
         Make("G_ColorWheel", "G_Colorwheel").AddComponent<GUITexture>();
@@ -39,6 +33,19 @@ public static class LevelScene
         foreach (string tag in new[] { "T_Completed", "T_MenuContinue", "T_MenuMainComplete", "T_MenuResume", "T_MenuMain", "T_MenuRestart", "T_MenuQuit", "T_MenuColors" })
             Hidden(Make(tag, tag).AddComponent<GUIText>());
         return manager;
+    }
+
+    /// <summary>The main camera with its mouse look, depth of field and camera fade (a clear full-screen texture), and Fade.</summary>
+    public static GameObject MainCamera()
+    {
+        GameObject camera = Make("Main Camera", "MainCamera");
+        camera.AddComponent<Camera>();
+        Hidden(camera.AddComponent<GUITexture>()).color = new Color(0, 0, 0, 0);
+        camera.AddComponent<MouseLook>();
+        camera.AddComponent<DepthOfField>().enabled = false;
+        camera.AddComponent<NT_CameraFade>();
+        Make("Fade", "Untagged").AddComponent<Fade>();
+        return camera;
     }
 
     public static GameObject Make(string name, string tag)
