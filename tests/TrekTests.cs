@@ -97,12 +97,6 @@ public class TrekTests : SceneTest
         Assert.Equal(bar, GameObject.Find("G_Collection_Bar").guiTexture.texture.name);
     }
 
-    private static bool Shown(string tag)
-    {
-        GameObject go = GameObject.FindWithTag(tag);
-        return go.guiTexture ? go.guiTexture.enabled : go.guiText.enabled;
-    }
-
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
