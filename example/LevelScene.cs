@@ -14,14 +14,7 @@ public static class LevelScene
     public static TManager Build<TManager, TComplete, TEscape>()
         where TManager : MonoBehaviour, new() where TComplete : MonoBehaviour, new() where TEscape : MonoBehaviour, new()
     {
-        GameObject player = Make("Player", "Player");
-        player.AddComponent<Collider>();
-        player.AddComponent<AudioSource>();
-        player.AddComponent<CharacterMotor>();
-        player.AddComponent<MouseLook>();
-        player.AddComponent<FPSInputController>();
-        TManager manager = Filled(player.AddComponent<TManager>());
-
+        TManager manager = Player<TManager>();
         MainCamera();
 
         Make("G_Orb_TOTAL_Text", "T_Colorpoints").AddComponent<GUIText>();
@@ -33,6 +26,18 @@ public static class LevelScene
         foreach (string tag in new[] { "T_Completed", "T_MenuContinue", "T_MenuMainComplete", "T_MenuResume", "T_MenuMain", "T_MenuRestart", "T_MenuQuit", "T_MenuColors" })
             Hidden(Make(tag, tag).AddComponent<GUIText>());
         return manager;
+    }
+
+    /// <summary>The player with its collider, audio source, movement and look scripts and the collection manager.</summary>
+    public static TManager Player<TManager>() where TManager : MonoBehaviour, new()
+    {
+        GameObject player = Make("Player", "Player");
+        player.AddComponent<Collider>();
+        player.AddComponent<AudioSource>();
+        player.AddComponent<CharacterMotor>();
+        player.AddComponent<MouseLook>();
+        player.AddComponent<FPSInputController>();
+        return Filled(player.AddComponent<TManager>());
     }
 
     /// <summary>The main camera with its mouse look, depth of field and camera fade (a clear full-screen texture), and Fade.</summary>

@@ -92,7 +92,7 @@ namespace UnityEngine
         private static IEnumerable<MonoBehaviour> Running()
         {
             return objects.ToList().Where(o => o.live).SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
-                .Where(m => m.enabled && m.gameObject.live).ToList();
+                .Where(m => m.enabled).ToList();
         }
 
         /// <summary>Calls the named method of a behaviour if it has one; one that returns IEnumerator runs as a coroutine.</summary>

@@ -165,9 +165,12 @@ namespace UnityEngine
             {
                 Component cc = (Component)c.Copy();
                 if (cc is MonoBehaviour m) m.started = false;
-                if (cc is Transform) copy.components.Add(cc);
+                if (cc is Transform)
+                {
+                    cc.gameObject = copy;
+                    copy.components.Add(cc);
+                }
                 else copy.Attach(cc);
-                cc.gameObject = copy;
             }
             copy.transform.position = position;
             copy.transform.rotation = rotation;

@@ -8,15 +8,13 @@ public class TrekTests : SceneTest
     public static readonly string[] EscapeButtons = { "Button_Menu", "Button_Restart", "Button_Resume", "MenuTree_Escape", "Button_Quit", "Button_Settings" };
     public static readonly string[] CompletedButtons = { "Button_Continue", "Button_NextLevel", "MenuTree_Completed" };
 
-    /// <summary>A trek's scene: level 1's player, camera and Fade, the collection bar and the trek menus.</summary>
+    /// <summary>A trek's scene: the player with the given manager, the camera and Fade, the orb total, the collection bar and the trek menus.</summary>
     public static MonoBehaviour Trek(Type manager, bool oldEscape = false)
     {
-        LevelScene.Build<NT_Aura_Collection_Manager, NT_Menu_Complete, NT_Menu_Escape>();
-        GameObject player = GameObject.FindWithTag("Player");
-        UnityEngine.Object.Destroy(player.GetComponent<NT_Aura_Collection_Manager>());
         MonoBehaviour collector = manager == typeof(Aura_Collection_Manager)
-            ? player.AddComponent<Aura_Collection_Manager>() : player.AddComponent<Aura_Collection_Manager_Treks>();
-        LevelScene.Filled(collector);
+            ? LevelScene.Player<Aura_Collection_Manager>() : LevelScene.Player<Aura_Collection_Manager_Treks>();
+        LevelScene.MainCamera();
+        LevelScene.Make("G_Orb_TOTAL_Text", "Untagged").AddComponent<GUIText>();
         LevelScene.Make("G_Collection_Bar", "Untagged").AddComponent<GUITexture>();
         foreach (string tag in EscapeButtons)
         {
