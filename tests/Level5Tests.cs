@@ -3,26 +3,17 @@ using Xunit;
 
 public class Level5Tests : SceneTest
 {
-    private static bool EscapeOn(string tag)
-    {
-        return GameObject.FindWithTag(tag).GetComponent<NT_Menu_Escape5>().enabled;
-    }
-
     [Fact]
     public void LevelFiveCompletesContinuesAndRestartsIntoLevelSix()
     {
         NT_Aura_Collection_Manager5 manager = LevelScene.Build<NT_Aura_Collection_Manager5, NT_Menu_Complete5, NT_Menu_Escape5>();
         Engine.Frame();
-        for (int i = 0; i < 10; i++)
-        {
-            Engine.Trigger(manager.gameObject, LevelScene.Make("Orb", "Aura_Red").AddComponent<Collider>());
-            Engine.Frame();
-        }
+        for (int i = 0; i < 10; i++) Touch(manager, "Aura_Red");
         Assert.Equal(150, NT_Aura_Collection_Manager5.Total);
-        Assert.All(LevelScene.EscapeButtons, tag => Assert.False(EscapeOn(tag)));
+        Assert.All(LevelScene.EscapeButtons, tag => Assert.False(ScriptOn(tag, "NT_Menu_Escape5")));
 
         Engine.MouseUp(GameObject.FindWithTag("G_MenuContinue"));
-        Assert.All(LevelScene.EscapeButtons, tag => Assert.True(EscapeOn(tag)));
+        Assert.All(LevelScene.EscapeButtons, tag => Assert.True(ScriptOn(tag, "NT_Menu_Escape5")));
 
         Input.PressKey("escape");
         Engine.Frame();

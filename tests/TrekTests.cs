@@ -36,12 +36,6 @@ public class TrekTests : SceneTest
         return collector;
     }
 
-    private static void Collect(MonoBehaviour manager, string tag)
-    {
-        Engine.Trigger(manager.gameObject, LevelScene.Make("Orb", tag).AddComponent<Collider>());
-        Engine.Frame();
-    }
-
     private static bool On<T>(string tag) where T : Behaviour
     {
         return GameObject.FindWithTag(tag).GetComponent<T>().enabled;
@@ -54,7 +48,7 @@ public class TrekTests : SceneTest
     {
         MonoBehaviour manager = Trek(managerType);
         Application.LoadLevel(3);
-        for (int i = 0; i < 10; i++) Collect(manager, "Aura_Red");
+        for (int i = 0; i < 10; i++) Touch(manager, "Aura_Red");
         Assert.Equal(150, managerType == typeof(Aura_Collection_Manager) ? Aura_Collection_Manager.Total : Aura_Collection_Manager_Treks.Total);
         Assert.All(CompletedButtons, tag => Assert.True(On<Menu_Completed_Trek01>(tag) && On<GUITexture>(tag)));
         Assert.All(EscapeButtons, tag => Assert.False(On<Menu_Escape_Menu_Trek01>(tag)));
@@ -82,9 +76,7 @@ public class TrekTests : SceneTest
     public void TrekOrbScoresItsPointsOnTheCollectionBar(Type managerType, string tag, int points, string bar, string[] clips)
     {
         MonoBehaviour manager = Trek(managerType);
-        GameObject orb = LevelScene.Make("Orb", tag);
-        Engine.Trigger(manager.gameObject, orb.AddComponent<Collider>());
-        Engine.Frame();
+        GameObject orb = Touch(manager, tag);
         Assert.False(orb);
         Assert.Equal(points, (int)managerType.GetField("Total").GetValue(null));
         Assert.Equal(points.ToString(), GameObject.Find("G_Orb_TOTAL_Text").guiText.text);
