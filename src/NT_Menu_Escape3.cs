@@ -379,7 +379,7 @@ public class NT_Menu_Escape3 : MonoBehaviour
 			audio.PlayOneShot(AudioOnclick);
 			Camera.main.SendMessage("fadeOut");
 			yield return new WaitForSeconds(2f);
-			Application.LoadLevel(4);
+			Application.LoadLevel(RestartLevel());
 		}
 		// Quit leaves the buttons and cursor as they are. It plays the click, fades, waits two
 		// seconds and then asks the application to close.
@@ -393,5 +393,13 @@ public class NT_Menu_Escape3 : MonoBehaviour
 			Application.Quit();
 			print("Quit");
 		}
+	}
+
+	/// <summary>
+	/// The build index that Restart loads.
+	/// </summary>
+	public virtual int RestartLevel()
+	{
+		return 4;
 	}
 }
