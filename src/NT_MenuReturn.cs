@@ -33,7 +33,7 @@ public class NT_MenuReturn : MonoBehaviour {
 				GLogoGG.guiTexture.enabled = true;
 				GameObject GCredit = GameObject.FindWithTag( "G_MusicCredit");
 				GCredit.guiTexture.enabled = true;
-				GameObject GArtistCredit=GameObject.FindWithTag( "G_ArtistCredit" );
+				GameObject GArtistCredit=GameObject.FindWithTag( "G_AlexMorrow" );
 				GArtistCredit.guiTexture.enabled = true;
 				GameObject TRestart = GameObject.FindWithTag( "T_MenuRestart" );
 				TRestart.guiText.enabled = true;

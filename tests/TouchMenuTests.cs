@@ -108,7 +108,7 @@ public class TouchMenuTests : SceneTest
         LevelScene.Filled(back.AddComponent<NT_MenuReturn>()).enabled = false;
         back.AddComponent<NT_MainMenuReturn>();
         back.AddComponent<AudioSource>();
-        foreach (string tag in new[] { "G_MenuTree_Pause", "G_LogoNT", "G_LogoGG", "G_MusicCredit", "G_AlexMorrow", "G_ArtistCredit" })
+        foreach (string tag in new[] { "G_MenuTree_Pause", "G_LogoNT", "G_LogoGG", "G_MusicCredit", "G_AlexMorrow" })
             Gui(tag, 200).guiTexture.enabled = true;
         foreach (string tag in new[] { "G_Instructions", "G_Quote01", "G_Quote02", "G_Quote03", "G_Loading" }) Gui(tag, 200);
         foreach (string tag in new[] { "T_MenuRestart", "T_MenuResume", "T_MenuMain", "T_Help", "T_LoadingText" }) Text(tag);
@@ -136,7 +136,7 @@ public class TouchMenuTests : SceneTest
         TouchMainMenu();
         TapOn("G_Help");
         Assert.True(Shown("G_Instructions") && Shown("G_Return"));
-        Assert.False(Shown("G_MenuResume") || Shown("G_LogoNT") || Shown("T_Help"));
+        Assert.False(Shown("G_MenuResume") || Shown("G_LogoNT") || Shown("T_Help") || Shown("G_AlexMorrow"));
         Assert.False(ScriptOn("G_MenuResume", "NT_MenuLoad_Lvl1") || ScriptOn("G_MenuMain", "NT_MenuLoad_Lvl2") || ScriptOn("G_MenuRestart", "NT_MenuLoad_Lvl3"));
         Assert.True(ScriptOn("G_Return", "NT_MenuReturn"));
 
@@ -146,7 +146,7 @@ public class TouchMenuTests : SceneTest
 
         TapOn("G_Help");
         TapOn("G_Return");
-        Assert.True(Shown("G_MenuResume") && Shown("G_Help") && Shown("G_MenuTree_Pause") && Shown("T_Help"));
+        Assert.True(Shown("G_MenuResume") && Shown("G_Help") && Shown("G_MenuTree_Pause") && Shown("T_Help") && Shown("G_AlexMorrow"));
         Assert.False(Shown("G_Instructions") || Shown("G_Return"));
         Assert.True(ScriptOn("G_MenuResume", "NT_MenuLoad_Lvl1") && ScriptOn("G_MenuRestart", "NT_MenuLoad_Lvl3"));
         Assert.False(ScriptOn("G_Return", "NT_MenuReturn"));
