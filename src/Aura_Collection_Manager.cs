@@ -354,7 +354,7 @@ public class Aura_Collection_Manager : MonoBehaviour {
 		orb_bar.guiTexture.texture = h70;
 	else if(Total < 90)
 		orb_bar.guiTexture.texture = h80;
-	else if(Total > 99)
+	else if(Total > 89)
 		orb_bar.guiTexture.texture = h90;
 	}
 	

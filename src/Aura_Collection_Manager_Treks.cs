@@ -349,7 +349,7 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			gameObject.guiTexture.texture = h80;
 		}
-		else if (Total > 99)
+		else if (Total > 89)
 		{
 			gameObject.guiTexture.texture = h90;
 		}

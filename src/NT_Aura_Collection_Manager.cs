@@ -316,7 +316,7 @@ public virtual void Update ()
     	sbuster.guiTexture.texture = h80;
     	else if (Total < 90)
     	sbuster.guiTexture.texture = h90;
-		else if (Total < 99)
+		else if (Total < 100)
     	sbuster.guiTexture.texture = h90;
     	else if (Total > 99)
     	sbuster.guiTexture.texture = h100;

@@ -404,7 +404,7 @@ public class NT_Aura_Collection_Manager2 : MonoBehaviour
 			colorWheel.guiTexture.texture = h90;
 			return;
 		}
-		if (Total < 99)
+		if (Total < 100)
 		{
 			colorWheel.guiTexture.texture = h90;
 			return;

@@ -374,7 +374,7 @@ public class NT_Aura_Collection_Manager3 : MonoBehaviour
                                                 gameObject.guiTexture.texture = h90;
                                             else
                                             {
-                                                if (Total < 99)
+                                                if (Total < 100)
                                                     gameObject.guiTexture.texture = h90;
                                                 else
                                                 {

@@ -400,7 +400,7 @@ public class NT_Aura_Collection_Manager4 : MonoBehaviour
 										}
 										else
 										{
-											if (Total < 99)
+											if (Total < 100)
 											{
 												colorWheel.guiTexture.texture = (Texture)h90;
 											}

@@ -391,7 +391,7 @@ public class NT_Aura_Collection_Manager5 : MonoBehaviour
 		{
 			gameObject.guiTexture.texture = h80;
 		}
-		else if (Total < 99)
+		else if (Total < 100)
 		{
 			gameObject.guiTexture.texture = h90;
 		}
