@@ -152,8 +152,8 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 			UnityEngine.Object.Destroy(other.gameObject);
 			Yellows = checked(Yellows + 1);
 			Total = checked(Total + 10);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Large);
 			UnityEngine.Object.Instantiate(YellowFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(YellowShockwave, transform.position, transform.rotation);
@@ -162,10 +162,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Greens = checked(Greens + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Greens), " Green Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Greens), " Green Orbs"));
 			Total = checked(Total + 2);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Small);
 			UnityEngine.Object.Instantiate(GreenFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(GreenShockwave, transform.position, transform.rotation);
@@ -174,10 +174,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Blues = checked(Blues + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Blues), " Blue Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Blues), " Blue Orbs"));
 			Total = checked(Total + 5);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Medium);
 			UnityEngine.Object.Instantiate(BlueFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(BlueShockwave, transform.position, transform.rotation);
@@ -186,10 +186,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Reds = checked(Reds + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Reds), " Red Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Reds), " Red Orbs"));
 			Total = checked(Total + 10);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Red);
 			UnityEngine.Object.Instantiate(RedFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(RedShockwave, transform.position, transform.rotation);
@@ -198,10 +198,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Oranges = checked(Oranges + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Oranges), " Orange Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Oranges), " Orange Orbs"));
 			Total = checked(Total + 5);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Orange);
 			UnityEngine.Object.Instantiate(OrangeFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(OrangeShockwave, transform.position, transform.rotation);
@@ -210,10 +210,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Indigos = checked(Indigos + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Indigos), " Indigo Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Indigos), " Indigo Orbs"));
 			Total = checked(Total + 10);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Indigo);
 			UnityEngine.Object.Instantiate(IndigoFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(IndigoShockwave, transform.position, transform.rotation);
@@ -222,10 +222,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Violets = checked(Violets + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Violets), " Violet Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Violets), " Violet Orbs"));
 			Total = checked(Total + 5);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Violet);
 			UnityEngine.Object.Instantiate(VioletFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(VioletShockwave, transform.position, transform.rotation);
@@ -234,10 +234,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Whites = checked(Whites + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Whites), " White Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Whites), " White Orbs"));
 			Total = checked(Total + 25);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_White);
 			UnityEngine.Object.Instantiate(WhiteFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(WhiteShockwave, transform.position, transform.rotation);
@@ -246,10 +246,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Magentas = checked(Magentas + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Magentas), " Magenta Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Magentas), " Magenta Orbs"));
 			Total = checked(Total + 10);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Magenta);
 			UnityEngine.Object.Instantiate(MagentaFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(MagentaShockwave, transform.position, transform.rotation);
@@ -258,10 +258,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Pinks = checked(Pinks + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Pinks), " Pink Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Pinks), " Pink Orbs"));
 			Total = checked(Total + 5);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Pink);
 			UnityEngine.Object.Instantiate(PinkFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(PinkShockwave, transform.position, transform.rotation);
@@ -270,10 +270,10 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			Turquoises = checked(Turquoises + 1);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Turquoises), " Turquoise Orbs"));
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Turquoises), " Turquoise Orbs"));
 			Total = checked(Total + 10);
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", (object)Total), " Orbs in Total"));
-			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, (object)Total);
+			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You Now Have ", Total), " Orbs in Total"));
+			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = RuntimeServices.op_Addition(string.Empty, Total);
 			audio.PlayOneShot(Collect_Turquoise);
 			UnityEngine.Object.Instantiate(TurquoiseFirework, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(TurquoiseShockwave, transform.position, transform.rotation);

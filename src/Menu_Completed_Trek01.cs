@@ -32,7 +32,7 @@ public class Menu_Completed_Trek01 : MonoBehaviour
         {
             audio.PlayOneShot(AudioOnclick);
             Camera.main.SendMessage("fadeOut");
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             Application.LoadLevel(Application.loadedLevel + 1);
         }
     }

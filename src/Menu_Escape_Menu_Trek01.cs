@@ -28,7 +28,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
     {
         if (gameObject.tag == "Button_Resume")
         {
-            guiTexture.texture = (Texture) Resume_Rollover;
+            guiTexture.texture = Resume_Rollover;
             audio.PlayOneShot(AudioRollover);
             GameObject Text = GameObject.FindWithTag("Text_Resume_Escape");
             GUIText ShowText = Text.guiText;
@@ -37,7 +37,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Menu")
         {
-            guiTexture.texture = (Texture) MainMenu_Rollover;
+            guiTexture.texture = MainMenu_Rollover;
             audio.PlayOneShot(AudioRollover);
             GameObject TextA = GameObject.FindWithTag("Text_MainMenu_Escape");
             GUIText ShowTextA = TextA.guiText;
@@ -46,7 +46,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Restart")
         {
-            guiTexture.texture = (Texture) Restart_Rollover;
+            guiTexture.texture = Restart_Rollover;
             audio.PlayOneShot(AudioRollover);
             GameObject TextB = GameObject.FindWithTag("Text_Restart_Escape");
             GUIText ShowTextB = TextB.guiText;
@@ -55,7 +55,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Quit")
         {
-            guiTexture.texture = (Texture) QuitButton_Rollover;
+            guiTexture.texture = QuitButton_Rollover;
             audio.PlayOneShot(AudioRollover);
             GameObject TextC = GameObject.FindWithTag("Text_Quit");
             GUIText ShowTextC = TextC.guiText;
@@ -64,7 +64,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Settings")
         {
-            guiTexture.texture = (Texture) Settings_Rollover;
+            guiTexture.texture = Settings_Rollover;
             audio.PlayOneShot(AudioRollover);
             GameObject TextD = GameObject.FindWithTag("Text_Settings");
             GUIText ShowTextD = TextD.guiText;
@@ -77,7 +77,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
     {
         if (gameObject.tag == "Button_Resume")
         {
-            guiTexture.texture = (Texture) Resume;
+            guiTexture.texture = Resume;
             GameObject Text = GameObject.FindWithTag("Text_Resume_Escape");
             GUIText ShowText = Text.guiText;
             ShowText.enabled = false;
@@ -85,7 +85,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Menu")
         {
-            guiTexture.texture = (Texture) MainMenu;
+            guiTexture.texture = MainMenu;
             GameObject TextA = GameObject.FindWithTag("Text_MainMenu_Escape");
             GUIText ShowTextA = TextA.guiText;
             ShowTextA.enabled = false;
@@ -93,7 +93,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Restart")
         {
-            guiTexture.texture = (Texture) Restart;
+            guiTexture.texture = Restart;
             GameObject TextB = GameObject.FindWithTag("Text_Restart_Escape");
             GUIText ShowTextB = TextB.guiText;
             ShowTextB.enabled = false;
@@ -101,7 +101,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Quit")
         {
-            guiTexture.texture = (Texture) QuitButton;
+            guiTexture.texture = QuitButton;
             audio.PlayOneShot(AudioRollover);
             GameObject TextC = GameObject.FindWithTag("Text_Quit");
             GUIText ShowTextC = TextC.guiText;
@@ -110,7 +110,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         }
         else if (gameObject.tag == "Button_Settings")
         {
-            guiTexture.texture = (Texture) Settings;
+            guiTexture.texture = Settings;
             audio.PlayOneShot(AudioRollover);
             GameObject TextD = GameObject.FindWithTag("Text_Settings");
             GUIText ShowTextD = TextD.guiText;
@@ -208,7 +208,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
             RemoveEGraphics.enabled = false;
             audio.PlayOneShot(AudioOnclick);
             Camera.main.SendMessage("fadeOut");
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             GameObject DOF = GameObject.FindWithTag("MainCamera");
             Component DOFScript = DOF.GetComponent("DepthOfField");
             RuntimeServices.SetProperty(DOFScript, "enabled", false);
@@ -235,7 +235,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
             RemoveEGraphics.enabled = false;
             audio.PlayOneShot(AudioOnclick);
             Camera.main.SendMessage("fadeOut");
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             GameObject DOF = GameObject.FindWithTag("MainCamera");
             Component DOFScript = DOF.GetComponent("DepthOfField");
             RuntimeServices.SetProperty(DOFScript, "enabled", false);
@@ -245,7 +245,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
         {
             audio.PlayOneShot(AudioOnclick);
             Camera.main.SendMessage("fadeOut");
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             Application.Quit();
             print("Quit");
         }
@@ -272,7 +272,7 @@ public class Menu_Escape_Menu_Trek01 : MonoBehaviour
             GameObject RemoveE = GameObject.FindWithTag("MenuTree_Escape");
             GUITexture RemoveEGraphics = RemoveE.guiTexture;
             RemoveEGraphics.enabled = false;
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             Camera.main.SendMessage("fadeIn");
             GameObject GetA = GameObject.FindWithTag("MenuTree_Settings");
             GUITexture GetAGraphics = GetA.guiTexture;

@@ -147,199 +147,199 @@ public class NT_Aura_Collection_Manager4 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Yellow")
+		if (other.gameObject.tag == "Aura_Yellow")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Yellows = checked(Yellows + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Yellow);
-			UnityEngine.Object.Instantiate(YellowFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(YellowShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Yellow);
+			UnityEngine.Object.Instantiate(YellowFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(YellowShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Green")
+		else if (other.gameObject.tag == "Aura_Green")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Greens = checked(Greens + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Green);
-			UnityEngine.Object.Instantiate(GreenFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(GreenShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Green);
+			UnityEngine.Object.Instantiate(GreenFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(GreenShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Blue")
+		else if (other.gameObject.tag == "Aura_Blue")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Blues = checked(Blues + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Blue);
-			UnityEngine.Object.Instantiate(BlueFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(BlueShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Blue);
+			UnityEngine.Object.Instantiate(BlueFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(BlueShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Red")
+		else if (other.gameObject.tag == "Aura_Red")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Reds = checked(Reds + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Red);
-			UnityEngine.Object.Instantiate(RedFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(RedShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Red);
+			UnityEngine.Object.Instantiate(RedFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(RedShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Orange")
+		else if (other.gameObject.tag == "Aura_Orange")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Oranges = checked(Oranges + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Orange);
-			UnityEngine.Object.Instantiate(OrangeFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(OrangeShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Orange);
+			UnityEngine.Object.Instantiate(OrangeFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(OrangeShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Indigo")
+		else if (other.gameObject.tag == "Aura_Indigo")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Indigos = checked(Indigos + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Indigo);
-			UnityEngine.Object.Instantiate(IndigoFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(IndigoShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Indigo);
+			UnityEngine.Object.Instantiate(IndigoFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(IndigoShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Violet")
+		else if (other.gameObject.tag == "Aura_Violet")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Violets = checked(Violets + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Violet);
-			UnityEngine.Object.Instantiate(VioletFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(VioletShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Violet);
+			UnityEngine.Object.Instantiate(VioletFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(VioletShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_White")
+		else if (other.gameObject.tag == "Aura_White")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Whites = checked(Whites + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_White);
-			UnityEngine.Object.Instantiate(WhiteFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(WhiteShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_White);
+			UnityEngine.Object.Instantiate(WhiteFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(WhiteShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Magenta")
+		else if (other.gameObject.tag == "Aura_Magenta")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Magentas = checked(Magentas + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Magenta);
-			UnityEngine.Object.Instantiate(MagentaFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(MagentaShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Magenta);
+			UnityEngine.Object.Instantiate(MagentaFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(MagentaShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Pink")
+		else if (other.gameObject.tag == "Aura_Pink")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Pinks = checked(Pinks + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Pink);
-			UnityEngine.Object.Instantiate(PinkFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(PinkShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Pink);
+			UnityEngine.Object.Instantiate(PinkFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(PinkShockwave, transform.position, transform.rotation);
 		}
-		else if (((UnityEngine.Component)other).gameObject.tag == "Aura_Turquoise")
+		else if (other.gameObject.tag == "Aura_Turquoise")
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Turquoises = checked(Turquoises + 1);
 			Total = checked(Total + 10);
 			UnityEngine.GameObject.Find("G_Orb_TOTAL_Text").guiText.text = string.Empty + Total;
-			((UnityEngine.Component)this).audio.PlayOneShot(Collect_Turquoise);
-			UnityEngine.Object.Instantiate(TurquoiseFirework, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(TurquoiseShockwave, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Turquoise);
+			UnityEngine.Object.Instantiate(TurquoiseFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(TurquoiseShockwave, transform.position, transform.rotation);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Yellow" && Yellows == 1)
+		if (other.gameObject.tag == "Aura_Yellow" && Yellows == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Yellow_First);
+			audio.PlayOneShot(A_Yellow_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Green" && Greens == 1)
+		if (other.gameObject.tag == "Aura_Green" && Greens == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Green_First);
+			audio.PlayOneShot(A_Green_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Blue" && Blues == 1)
+		if (other.gameObject.tag == "Aura_Blue" && Blues == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Blue_First);
+			audio.PlayOneShot(A_Blue_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Red" && Reds == 1)
+		if (other.gameObject.tag == "Aura_Red" && Reds == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Red_First);
+			audio.PlayOneShot(A_Red_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Orange" && Oranges == 1)
+		if (other.gameObject.tag == "Aura_Orange" && Oranges == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Orange_First);
+			audio.PlayOneShot(A_Orange_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Indigo" && Indigos == 1)
+		if (other.gameObject.tag == "Aura_Indigo" && Indigos == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Indigo_First);
+			audio.PlayOneShot(A_Indigo_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Violet" && Violets == 1)
+		if (other.gameObject.tag == "Aura_Violet" && Violets == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Violet_First);
+			audio.PlayOneShot(A_Violet_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_White" && Whites == 1)
+		if (other.gameObject.tag == "Aura_White" && Whites == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_White_First);
+			audio.PlayOneShot(A_White_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Magenta" && Magentas == 1)
+		if (other.gameObject.tag == "Aura_Magenta" && Magentas == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Magenta_First);
+			audio.PlayOneShot(A_Magenta_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Pink" && Pinks == 1)
+		if (other.gameObject.tag == "Aura_Pink" && Pinks == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Pink_First);
+			audio.PlayOneShot(A_Pink_First);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
+		if (other.gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
 		{
-			((UnityEngine.Component)this).audio.PlayOneShot(A_Turquoise_First);
+			audio.PlayOneShot(A_Turquoise_First);
 		}
 		if (Total <= 99 || Total >= 140)
 		{
 			return;
 		}
-		UnityEngine.Object.Instantiate(EndFirework, ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.forward * 20f, ((UnityEngine.Component)this).transform.rotation);
+		UnityEngine.Object.Instantiate(EndFirework, transform.position + transform.forward * 20f, transform.rotation);
 		UnityEngine.Screen.showCursor = true;
 		UnityEngine.Screen.lockCursor = false;
-		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("CharacterMotor")).enabled = false;
-		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("MouseLook")).enabled = false;
-		((UnityEngine.Behaviour)((UnityEngine.Component)this).GetComponent("FPSInputController")).enabled = false;
+		((UnityEngine.Behaviour)GetComponent("CharacterMotor")).enabled = false;
+		((UnityEngine.Behaviour)GetComponent("MouseLook")).enabled = false;
+		((UnityEngine.Behaviour)GetComponent("FPSInputController")).enabled = false;
 		GameObject mainCamera = UnityEngine.GameObject.FindWithTag("MainCamera");
 		((UnityEngine.Behaviour)mainCamera.GetComponent("MouseLook")).enabled = false;
 		GameObject continueButton = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
 		NT_Menu_Complete4 continueComplete = continueButton.GetComponent<NT_Menu_Complete4>();
-		((UnityEngine.Behaviour)continueComplete).enabled = true;
+		continueComplete.enabled = true;
 		GameObject completeMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuMainComplete");
-		((UnityEngine.Behaviour)completeMenuItem.GetComponent<NT_Menu_Complete4>()).enabled = true;
+		completeMenuItem.GetComponent<NT_Menu_Complete4>().enabled = true;
 		completeMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Complete");
-		((UnityEngine.Behaviour)completeMenuItem.GetComponent<NT_Menu_Complete4>()).enabled = true;
+		completeMenuItem.GetComponent<NT_Menu_Complete4>().enabled = true;
 		GameObject mainCompleteButton = UnityEngine.GameObject.FindWithTag("G_MenuMainComplete");
-		((UnityEngine.Behaviour)mainCompleteButton.guiTexture).enabled = true;
+		mainCompleteButton.guiTexture.enabled = true;
 		GameObject completeTextureItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Complete");
-		((UnityEngine.Behaviour)completeTextureItem.guiTexture).enabled = true;
+		completeTextureItem.guiTexture.enabled = true;
 		completeTextureItem = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
-		((UnityEngine.Behaviour)completeTextureItem.guiTexture).enabled = true;
+		completeTextureItem.guiTexture.enabled = true;
 		GameObject completedText = UnityEngine.GameObject.FindWithTag("T_Completed");
-		((UnityEngine.Behaviour)completedText.guiText).enabled = true;
+		completedText.guiText.enabled = true;
 		GameObject pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuMain");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuResume");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuQuit");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		pauseMenuItem = UnityEngine.GameObject.FindWithTag("G_MenuColors");
-		((UnityEngine.Behaviour)pauseMenuItem.GetComponent<NT_Menu_Escape4>()).enabled = false;
+		pauseMenuItem.GetComponent<NT_Menu_Escape4>().enabled = false;
 		Total = 150;
 	}
 
@@ -348,67 +348,67 @@ public class NT_Aura_Collection_Manager4 : MonoBehaviour
 		GameObject colorWheel = UnityEngine.GameObject.Find("G_ColorWheel");
 		if (Total < 10)
 		{
-			colorWheel.guiTexture.texture = (Texture)h00;
+			colorWheel.guiTexture.texture = h00;
 		}
 		else
 		{
 			if (Total < 20)
 			{
-				colorWheel.guiTexture.texture = (Texture)h10;
+				colorWheel.guiTexture.texture = h10;
 			}
 			else
 			{
 				if (Total < 30)
 				{
-					colorWheel.guiTexture.texture = (Texture)h20;
+					colorWheel.guiTexture.texture = h20;
 				}
 				else
 				{
 					if (Total < 40)
 					{
-						colorWheel.guiTexture.texture = (Texture)h30;
+						colorWheel.guiTexture.texture = h30;
 					}
 					else
 					{
 						if (Total < 50)
 						{
-							colorWheel.guiTexture.texture = (Texture)h40;
+							colorWheel.guiTexture.texture = h40;
 						}
 						else
 						{
 							if (Total < 60)
 							{
-								colorWheel.guiTexture.texture = (Texture)h50;
+								colorWheel.guiTexture.texture = h50;
 							}
 							else
 							{
 								if (Total < 70)
 								{
-									colorWheel.guiTexture.texture = (Texture)h60;
+									colorWheel.guiTexture.texture = h60;
 								}
 								else
 								{
 									if (Total < 80)
 									{
-										colorWheel.guiTexture.texture = (Texture)h70;
+										colorWheel.guiTexture.texture = h70;
 									}
 									else
 									{
 										if (Total < 90)
 										{
-											colorWheel.guiTexture.texture = (Texture)h80;
+											colorWheel.guiTexture.texture = h80;
 										}
 										else
 										{
 											if (Total < 100)
 											{
-												colorWheel.guiTexture.texture = (Texture)h90;
+												colorWheel.guiTexture.texture = h90;
 											}
 											else
 											{
 												if (Total > 99)
 												{
-													colorWheel.guiTexture.texture = (Texture)h100;
+													colorWheel.guiTexture.texture = h100;
 												}
 											}
 										}

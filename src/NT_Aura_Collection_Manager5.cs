@@ -144,168 +144,168 @@ public class NT_Aura_Collection_Manager5 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).gameObject.tag == "Aura_Yellow")
+		if (other.gameObject.tag == "Aura_Yellow")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Yellows++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Yellow);
-			UnityEngine.Object.Instantiate(YellowFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(YellowShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Yellow);
+			UnityEngine.Object.Instantiate(YellowFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(YellowShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Green")
+		else if (other.gameObject.tag == "Aura_Green")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Greens++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Green);
-			UnityEngine.Object.Instantiate(GreenFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(GreenShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Green);
+			UnityEngine.Object.Instantiate(GreenFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(GreenShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Blue")
+		else if (other.gameObject.tag == "Aura_Blue")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Blues++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Blue);
-			UnityEngine.Object.Instantiate(BlueFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(BlueShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Blue);
+			UnityEngine.Object.Instantiate(BlueFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(BlueShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Red")
+		else if (other.gameObject.tag == "Aura_Red")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Reds++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Red);
-			UnityEngine.Object.Instantiate(RedFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(RedShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Red);
+			UnityEngine.Object.Instantiate(RedFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(RedShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Orange")
+		else if (other.gameObject.tag == "Aura_Orange")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Oranges++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Orange);
-			UnityEngine.Object.Instantiate(OrangeFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(OrangeShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Orange);
+			UnityEngine.Object.Instantiate(OrangeFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(OrangeShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Indigo")
+		else if (other.gameObject.tag == "Aura_Indigo")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Indigos++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Indigo);
-			UnityEngine.Object.Instantiate(IndigoFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(IndigoShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Indigo);
+			UnityEngine.Object.Instantiate(IndigoFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(IndigoShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Violet")
+		else if (other.gameObject.tag == "Aura_Violet")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Violets++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Violet);
-			UnityEngine.Object.Instantiate(VioletFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(VioletShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Violet);
+			UnityEngine.Object.Instantiate(VioletFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(VioletShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_White")
+		else if (other.gameObject.tag == "Aura_White")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Whites++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_White);
-			UnityEngine.Object.Instantiate(WhiteFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(WhiteShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_White);
+			UnityEngine.Object.Instantiate(WhiteFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(WhiteShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Magenta")
+		else if (other.gameObject.tag == "Aura_Magenta")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Magentas++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Magenta);
-			UnityEngine.Object.Instantiate(MagentaFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(MagentaShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Magenta);
+			UnityEngine.Object.Instantiate(MagentaFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(MagentaShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Pink")
+		else if (other.gameObject.tag == "Aura_Pink")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Pinks++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Pink);
-			UnityEngine.Object.Instantiate(PinkFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(PinkShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Pink);
+			UnityEngine.Object.Instantiate(PinkFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(PinkShockwave, transform.position, transform.rotation);
 		}
-		else if (((Component)other).gameObject.tag == "Aura_Turquoise")
+		else if (other.gameObject.tag == "Aura_Turquoise")
 		{
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 			Turquoises++;
 			Total += 10;
 			GameObject.Find("G_Orb_TOTAL_Text").guiText.text = String.Empty + Total;
-			((Component)this).audio.PlayOneShot(Collect_Turquoise);
-			UnityEngine.Object.Instantiate(TurquoiseFirework, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			UnityEngine.Object.Instantiate(TurquoiseShockwave, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			audio.PlayOneShot(Collect_Turquoise);
+			UnityEngine.Object.Instantiate(TurquoiseFirework, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(TurquoiseShockwave, transform.position, transform.rotation);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Yellow" && Yellows == 1)
+		if (other.gameObject.tag == "Aura_Yellow" && Yellows == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Yellow_First);
+			audio.PlayOneShot(A_Yellow_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Green" && Greens == 1)
+		if (other.gameObject.tag == "Aura_Green" && Greens == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Green_First);
+			audio.PlayOneShot(A_Green_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Blue" && Blues == 1)
+		if (other.gameObject.tag == "Aura_Blue" && Blues == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Blue_First);
+			audio.PlayOneShot(A_Blue_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Red" && Reds == 1)
+		if (other.gameObject.tag == "Aura_Red" && Reds == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Red_First);
+			audio.PlayOneShot(A_Red_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Orange" && Oranges == 1)
+		if (other.gameObject.tag == "Aura_Orange" && Oranges == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Orange_First);
+			audio.PlayOneShot(A_Orange_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Indigo" && Indigos == 1)
+		if (other.gameObject.tag == "Aura_Indigo" && Indigos == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Indigo_First);
+			audio.PlayOneShot(A_Indigo_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Violet" && Violets == 1)
+		if (other.gameObject.tag == "Aura_Violet" && Violets == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Violet_First);
+			audio.PlayOneShot(A_Violet_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_White" && Whites == 1)
+		if (other.gameObject.tag == "Aura_White" && Whites == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_White_First);
+			audio.PlayOneShot(A_White_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Magenta" && Magentas == 1)
+		if (other.gameObject.tag == "Aura_Magenta" && Magentas == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Magenta_First);
+			audio.PlayOneShot(A_Magenta_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Pink" && Pinks == 1)
+		if (other.gameObject.tag == "Aura_Pink" && Pinks == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Pink_First);
+			audio.PlayOneShot(A_Pink_First);
 		}
-		if (((Component)other).gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
+		if (other.gameObject.tag == "Aura_Turquoise" && Turquoises == 1)
 		{
-			((Component)this).audio.PlayOneShot(A_Turquoise_First);
+			audio.PlayOneShot(A_Turquoise_First);
 		}
 		if (Total > 99 && Total < 140)
 		{
-			UnityEngine.Object.Instantiate(EndFirework, ((Component)this).transform.position + ((Component)this).transform.forward * 20f, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(EndFirework, transform.position + transform.forward * 20f, transform.rotation);
 			Screen.showCursor = true;
 			Screen.lockCursor = false;
-			RuntimeServices.SetProperty(((Component)this).GetComponent("CharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(((Component)this).GetComponent("MouseLook"), "enabled", false);
-			RuntimeServices.SetProperty(((Component)this).GetComponent("FPSInputController"), "enabled", false);
+			RuntimeServices.SetProperty(GetComponent("CharacterMotor"), "enabled", false);
+			RuntimeServices.SetProperty(GetComponent("MouseLook"), "enabled", false);
+			RuntimeServices.SetProperty(GetComponent("FPSInputController"), "enabled", false);
 			GameObject gameObject = GameObject.FindWithTag("MainCamera");
 			Component component = gameObject.GetComponent("MouseLook");
 			RuntimeServices.SetProperty(component, "enabled", false);
@@ -320,16 +320,16 @@ public class NT_Aura_Collection_Manager5 : MonoBehaviour
 			RuntimeServices.SetProperty(component3, "enabled", true);
 			GameObject gameObject4 = GameObject.FindWithTag("G_MenuMainComplete");
 			GUITexture gUITexture = gameObject4.guiTexture;
-			((Behaviour)gUITexture).enabled = true;
+			gUITexture.enabled = true;
 			GameObject gameObject5 = GameObject.FindWithTag("G_MenuTree_Complete");
 			GUITexture gUITexture2 = gameObject5.guiTexture;
-			((Behaviour)gUITexture2).enabled = true;
+			gUITexture2.enabled = true;
 			GameObject gameObject6 = GameObject.FindWithTag("G_MenuContinue");
 			GUITexture gUITexture3 = gameObject6.guiTexture;
-			((Behaviour)gUITexture3).enabled = true;
+			gUITexture3.enabled = true;
 			GameObject gameObject7 = GameObject.FindWithTag("T_Completed");
 			GUIText gUIText = gameObject7.guiText;
-			((Behaviour)gUIText).enabled = true;
+			gUIText.enabled = true;
 			GameObject gameObject8 = GameObject.FindWithTag("G_MenuMain");
 			Component component4 = gameObject8.GetComponent("NT_Menu_Escape5");
 			RuntimeServices.SetProperty(component4, "enabled", false);

@@ -9,7 +9,7 @@ public class NT_Cull_LODS : MonoBehaviour
 	{
 		float[] array = new float[32];
 		array[8] = 75;
-		((Component)this).camera.layerCullDistances = array;
+		camera.layerCullDistances = array;
 	}
 
 	public virtual void Main()

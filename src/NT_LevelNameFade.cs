@@ -9,10 +9,10 @@ public class NT_LevelNameFade : MonoBehaviour
 {
 	public virtual IEnumerator Start()
 	{
-		((Behaviour)((Component)this).guiTexture).enabled = true;
-		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(((Component)this).guiTexture, 0f, 1f, 2f));
+		guiTexture.enabled = true;
+		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(guiTexture, 0f, 1f, 2f));
 		yield return new WaitForSeconds(3f);
-		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(((Component)this).guiTexture, 1f, 0f, 2f));
+		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(guiTexture, 1f, 0f, 2f));
 	}
 
 	public virtual void Main()

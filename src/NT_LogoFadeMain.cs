@@ -11,8 +11,8 @@ public class NT_LogoFadeMain : MonoBehaviour
 	{
 		Screen.showCursor = true;
 		yield return new WaitForSeconds(2f);
-		((Behaviour)((Component)this).guiTexture).enabled = true;
-		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(((Component)this).guiTexture, 0f, 1f, 4f));
+		guiTexture.enabled = true;
+		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(guiTexture, 0f, 1f, 4f));
 	}
 
 	public virtual void Main()

@@ -10,8 +10,8 @@ public class NT_LogoFadeSub : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(4f);
-		((Behaviour)((Component)this).guiTexture).enabled = true;
-		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(((Component)this).guiTexture, 0f, 1f, 4f));
+		guiTexture.enabled = true;
+		Fade.use.StartCoroutine_Auto(Fade.use.Alpha(guiTexture, 0f, 1f, 4f));
 	}
 
 	public virtual void Main()

@@ -7,23 +7,23 @@ public class NT_MainMenuReturn : MonoBehaviour
 {
 	public virtual void OnMouseUp()
 	{
-		if (((Component)this).gameObject.tag == "G_Return")
+		if (gameObject.tag == "G_Return")
 		{
 			GameObject gameObject = GameObject.FindWithTag("G_Instructions");
 			GUITexture gUITexture = gameObject.guiTexture;
-			((Behaviour)gUITexture).enabled = false;
+			gUITexture.enabled = false;
 			GameObject gameObject2 = GameObject.FindWithTag("G_LogoNT");
 			GUITexture gUITexture2 = gameObject2.guiTexture;
-			((Behaviour)gUITexture2).enabled = true;
+			gUITexture2.enabled = true;
 			GameObject gameObject3 = GameObject.FindWithTag("G_LogoGG");
 			GUITexture gUITexture3 = gameObject3.guiTexture;
-			((Behaviour)gUITexture3).enabled = true;
+			gUITexture3.enabled = true;
 			GameObject gameObject4 = GameObject.FindWithTag("G_MusicCredit");
 			GUITexture gUITexture4 = gameObject4.guiTexture;
-			((Behaviour)gUITexture4).enabled = true;
+			gUITexture4.enabled = true;
 			GameObject gameObject5 = GameObject.FindWithTag("G_Return");
 			GUITexture gUITexture5 = gameObject5.guiTexture;
-			((Behaviour)gUITexture5).enabled = false;
+			gUITexture5.enabled = false;
 		}
 	}
 

@@ -12,42 +12,42 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)((UnityEngine.Component)this).guiTexture).HitTest(UnityEngine.Input.mousePosition))
+        if (UnityEngine.Input.GetMouseButtonDown(0) && guiTexture.HitTest(UnityEngine.Input.mousePosition))
         {
             UnityEngine.GameObject gameObject = UnityEngine.GameObject.FindWithTag("Control");
-            ((UnityEngine.Behaviour)gameObject.GetComponentInChildren<FirstPersonControl>()).enabled = true;
+            gameObject.GetComponentInChildren<FirstPersonControl>().enabled = true;
             UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
-            ((UnityEngine.Behaviour)gameObject2.GetComponentInChildren<NT_MenuContinue4>()).enabled = false;
+            gameObject2.GetComponentInChildren<NT_MenuContinue4>().enabled = false;
             UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
-            ((UnityEngine.Behaviour)gameObject3.GetComponentInChildren<NT_MenuRestart4>()).enabled = false;
+            gameObject3.GetComponentInChildren<NT_MenuRestart4>().enabled = false;
             UnityEngine.GameObject gameObject4 = UnityEngine.GameObject.FindWithTag("G_MenuMain");
-            ((UnityEngine.Behaviour)gameObject4.GetComponentInChildren<NT_MenuReturnto4>()).enabled = false;
+            gameObject4.GetComponentInChildren<NT_MenuReturnto4>().enabled = false;
             UnityEngine.GameObject gameObject5 = UnityEngine.GameObject.FindWithTag("G_MenuContinue");
             UnityEngine.GUITexture guiTexture = gameObject5.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject5 = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
             guiTexture = gameObject5.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject5 = UnityEngine.GameObject.FindWithTag("G_MenuMain");
             guiTexture = gameObject5.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject5 = UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause");
             guiTexture = gameObject5.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             UnityEngine.GameObject gameObject6 = UnityEngine.GameObject.FindWithTag("T_MenuContinue");
             UnityEngine.GUIText guiText = gameObject6.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject6 = UnityEngine.GameObject.FindWithTag("T_MenuRestart");
             guiText = gameObject6.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject6 = UnityEngine.GameObject.FindWithTag("T_MenuMain");
             guiText = gameObject6.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject6 = UnityEngine.GameObject.FindWithTag("T_Completed");
             guiText = gameObject6.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             UnityEngine.GameObject gameObject7 = UnityEngine.GameObject.FindWithTag("G_MenuPause");
-            ((UnityEngine.Behaviour)gameObject7.GetComponentInChildren<NT_MenuPause4>()).enabled = true;
+            gameObject7.GetComponentInChildren<NT_MenuPause4>().enabled = true;
             GameObject[] gameObjects = UnityEngine.GameObject.FindGameObjectsWithTag("Aura_Green");
             GameObject[] gameObjects2 = UnityEngine.GameObject.FindGameObjectsWithTag("Particle_End");
             GameObject[] gameObjects3 = UnityEngine.GameObject.FindGameObjectsWithTag("Aura_Turquoise");
@@ -63,7 +63,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num = 0;
             GameObject[] array = gameObjects11;
             int num2;
-            for (num2 = ((System.Array)array).Length; num < num2; num = checked(num + 1))
+            for (num2 = array.Length; num < num2; num = checked(num + 1))
             {
                 UnityEngine.Object.Destroy(array[num]);
             }
@@ -71,7 +71,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num3 = 0;
             GameObject[] array2 = gameObjects12;
             int num4;
-            for (num4 = ((System.Array)array2).Length; num3 < num4; num3 = checked(num3 + 1))
+            for (num4 = array2.Length; num3 < num4; num3 = checked(num3 + 1))
             {
                 UnityEngine.Object.Destroy(array2[num3]);
             }
@@ -79,7 +79,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num5 = 0;
             GameObject[] array3 = gameObjects;
             int num6;
-            for (num6 = ((System.Array)array3).Length; num5 < num6; num5 = checked(num5 + 1))
+            for (num6 = array3.Length; num5 < num6; num5 = checked(num5 + 1))
             {
                 UnityEngine.Object.Destroy(array3[num5]);
             }
@@ -87,7 +87,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num7 = 0;
             GameObject[] array4 = gameObjects10;
             int num8;
-            for (num8 = ((System.Array)array4).Length; num7 < num8; num7 = checked(num7 + 1))
+            for (num8 = array4.Length; num7 < num8; num7 = checked(num7 + 1))
             {
                 UnityEngine.Object.Destroy(array4[num7]);
             }
@@ -95,7 +95,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num9 = 0;
             GameObject[] array5 = gameObjects9;
             int num10;
-            for (num10 = ((System.Array)array5).Length; num9 < num10; num9 = checked(num9 + 1))
+            for (num10 = array5.Length; num9 < num10; num9 = checked(num9 + 1))
             {
                 UnityEngine.Object.Destroy(array5[num9]);
             }
@@ -103,7 +103,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num11 = 0;
             GameObject[] array6 = gameObjects8;
             int num12;
-            for (num12 = ((System.Array)array6).Length; num11 < num12; num11 = checked(num11 + 1))
+            for (num12 = array6.Length; num11 < num12; num11 = checked(num11 + 1))
             {
                 UnityEngine.Object.Destroy(array6[num11]);
             }
@@ -111,7 +111,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num13 = 0;
             GameObject[] array7 = gameObjects7;
             int num14;
-            for (num14 = ((System.Array)array7).Length; num13 < num14; num13 = checked(num13 + 1))
+            for (num14 = array7.Length; num13 < num14; num13 = checked(num13 + 1))
             {
                 UnityEngine.Object.Destroy(array7[num13]);
             }
@@ -119,7 +119,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num15 = 0;
             GameObject[] array8 = gameObjects6;
             int num16;
-            for (num16 = ((System.Array)array8).Length; num15 < num16; num15 = checked(num15 + 1))
+            for (num16 = array8.Length; num15 < num16; num15 = checked(num15 + 1))
             {
                 UnityEngine.Object.Destroy(array8[num15]);
             }
@@ -127,7 +127,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num17 = 0;
             GameObject[] array9 = gameObjects5;
             int num18;
-            for (num18 = ((System.Array)array9).Length; num17 < num18; num17 = checked(num17 + 1))
+            for (num18 = array9.Length; num17 < num18; num17 = checked(num17 + 1))
             {
                 UnityEngine.Object.Destroy(array9[num17]);
             }
@@ -135,7 +135,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num19 = 0;
             GameObject[] array10 = gameObjects4;
             int num20;
-            for (num20 = ((System.Array)array10).Length; num19 < num20; num19 = checked(num19 + 1))
+            for (num20 = array10.Length; num19 < num20; num19 = checked(num19 + 1))
             {
                 UnityEngine.Object.Destroy(array10[num19]);
             }
@@ -143,7 +143,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num21 = 0;
             GameObject[] array11 = gameObjects3;
             int num22;
-            for (num22 = ((System.Array)array11).Length; num21 < num22; num21 = checked(num21 + 1))
+            for (num22 = array11.Length; num21 < num22; num21 = checked(num21 + 1))
             {
                 UnityEngine.Object.Destroy(array11[num21]);
             }
@@ -151,7 +151,7 @@ public class NT_MenuContinue4 : UnityEngine.MonoBehaviour
             int num23 = 0;
             GameObject[] array12 = gameObjects2;
             int num24;
-            for (num24 = ((System.Array)array12).Length; num23 < num24; num23 = checked(num23 + 1))
+            for (num24 = array12.Length; num23 < num24; num23 = checked(num23 + 1))
             {
                 UnityEngine.Object.Destroy(array12[num23]);
             }

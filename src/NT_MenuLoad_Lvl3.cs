@@ -14,53 +14,53 @@ public class NT_MenuLoad_Lvl3 : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)((UnityEngine.Component)this).guiTexture).HitTest(UnityEngine.Input.mousePosition))
+        if (UnityEngine.Input.GetMouseButtonDown(0) && guiTexture.HitTest(UnityEngine.Input.mousePosition))
         {
             UnityEngine.GameObject gameObject = UnityEngine.GameObject.FindWithTag("G_MenuResume");
             UnityEngine.GUITexture guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_MenuMain");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_Help");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_LogoGG");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_Quote03");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = true;
+            guiTexture.enabled = true;
             gameObject = UnityEngine.GameObject.FindWithTag("G_MusicCredit");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_AlexMorrow");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = false;
+            guiTexture.enabled = false;
             UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuRestart");
             UnityEngine.GUIText guiText = gameObject2.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuResume");
             guiText = gameObject2.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuMain");
             guiText = gameObject2.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject2 = UnityEngine.GameObject.FindWithTag("T_Help");
             guiText = gameObject2.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = false;
+            guiText.enabled = false;
             gameObject = UnityEngine.GameObject.FindWithTag("G_Loading");
             guiTexture = gameObject.guiTexture;
-            ((UnityEngine.Behaviour)guiTexture).enabled = true;
+            guiTexture.enabled = true;
             gameObject2 = UnityEngine.GameObject.FindWithTag("T_LoadingText");
             guiText = gameObject2.guiText;
-            ((UnityEngine.Behaviour)guiText).enabled = true;
+            guiText.enabled = true;
             UnityEngine.Application.LoadLevel(4);
         }
     }

@@ -41,7 +41,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			vResume = GameObject.FindWithTag("T_MenuResume");
 			UnityEngine.GUIText vResumeGuiText = default(UnityEngine.GUIText);
 			vResumeGuiText = vResume.guiText;
-			((Behaviour)(vResumeGuiText)).enabled = true;
+			vResumeGuiText.enabled = true;
 		}
 		else
 		{
@@ -51,7 +51,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vMain = GameObject.FindWithTag("T_MenuMain");
 				UnityEngine.GUIText vMainGuiText = default(UnityEngine.GUIText);
 				vMainGuiText = vMain.guiText;
-				((Behaviour)(vMainGuiText)).enabled = true;
+				vMainGuiText.enabled = true;
 				return;
 			}
 			if (gameObject.tag == "G_MenuRestart")
@@ -60,7 +60,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vRestart = GameObject.FindWithTag("T_MenuRestart");
 				UnityEngine.GUIText vRestartGuiText = default(UnityEngine.GUIText);
 				vRestartGuiText = vRestart.guiText;
-				((Behaviour)(vRestartGuiText)).enabled = true;
+				vRestartGuiText.enabled = true;
 				return;
 			}
 			if (gameObject.tag == "G_MenuQuit")
@@ -69,7 +69,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vQuit = GameObject.FindWithTag("T_MenuQuit");
 				UnityEngine.GUIText vQuitGuiText = default(UnityEngine.GUIText);
 				vQuitGuiText = vQuit.guiText;
-				((Behaviour)(vQuitGuiText)).enabled = true;
+				vQuitGuiText.enabled = true;
 				return;
 			}
 			if (gameObject.tag == "G_MenuColors")
@@ -78,7 +78,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vColors = GameObject.FindWithTag("T_MenuColors");
 				UnityEngine.GUIText vColorsGuiText = default(UnityEngine.GUIText);
 				vColorsGuiText = vColors.guiText;
-				((Behaviour)(vColorsGuiText)).enabled = true;
+				vColorsGuiText.enabled = true;
 				return;
 			}
 		}
@@ -92,7 +92,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			vResume = GameObject.FindWithTag("T_MenuResume");
 			UnityEngine.GUIText vResumeGuiText = default(UnityEngine.GUIText);
 			vResumeGuiText = vResume.guiText;
-			((Behaviour)(vResumeGuiText)).enabled = false;
+			vResumeGuiText.enabled = false;
 		}
 		else
 		{
@@ -102,7 +102,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vMain = GameObject.FindWithTag("T_MenuMain");
 				UnityEngine.GUIText vMainGuiText = default(UnityEngine.GUIText);
 				vMainGuiText = vMain.guiText;
-				((Behaviour)(vMainGuiText)).enabled = false;
+				vMainGuiText.enabled = false;
 				return;
 			}
 			if (gameObject.tag == "G_MenuRestart")
@@ -111,7 +111,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vRestart = GameObject.FindWithTag("T_MenuRestart");
 				UnityEngine.GUIText vRestartGuiText = default(UnityEngine.GUIText);
 				vRestartGuiText = vRestart.guiText;
-				((Behaviour)(vRestartGuiText)).enabled = false;
+				vRestartGuiText.enabled = false;
 				return;
 			}
 			if (gameObject.tag == "G_MenuQuit")
@@ -120,7 +120,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vQuit = GameObject.FindWithTag("T_MenuQuit");
 				UnityEngine.GUIText vQuitGuiText = default(UnityEngine.GUIText);
 				vQuitGuiText = vQuit.guiText;
-				((Behaviour)(vQuitGuiText)).enabled = false;
+				vQuitGuiText.enabled = false;
 				return;
 			}
 			if (gameObject.tag == "G_MenuColors")
@@ -129,7 +129,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 				vColors = GameObject.FindWithTag("T_MenuColors");
 				UnityEngine.GUIText vColorsGuiText = default(UnityEngine.GUIText);
 				vColorsGuiText = vColors.guiText;
-				((Behaviour)(vColorsGuiText)).enabled = false;
+				vColorsGuiText.enabled = false;
 				return;
 			}
 		}
@@ -139,7 +139,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 	{
 		if (Input.GetKeyDown("escape"))
 		{
-			((GUITexture)(((Component)(this)).guiTexture)).enabled = true;
+			guiTexture.enabled = true;
 			Screen.showCursor = true;
 			Screen.lockCursor = false;
 			Playersub = GameObject.FindWithTag("Player");
@@ -180,7 +180,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			CamerasubScript = UnityScript.Lang.UnityRuntimeServices.Invoke(Camerasub, "GetComponent", new object[] {
 				"MouseLook"}, typeof(MonoBehaviour));
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(CamerasubScript, "enabled", true);
-			((GUITexture)(((Component)(this)).guiTexture)).enabled = false;
+			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuMain");
 			RemoveAGraphics = UnityScript.Lang.UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
@@ -191,17 +191,17 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			UnityEngine.GUITexture RemoveCGraphics = default(UnityEngine.GUITexture);
 			RemoveCGraphics = RemoveC.guiTexture;
-			((Behaviour)(RemoveCGraphics)).enabled = false;
+			RemoveCGraphics.enabled = false;
 			UnityEngine.GameObject RemoveE = default(UnityEngine.GameObject);
 			RemoveE = GameObject.FindWithTag("G_MenuQuit");
 			UnityEngine.GUITexture RemoveEGraphics = default(UnityEngine.GUITexture);
 			RemoveEGraphics = RemoveE.guiTexture;
-			((Behaviour)(RemoveEGraphics)).enabled = false;
+			RemoveEGraphics.enabled = false;
 			UnityEngine.GameObject RemoveF = default(UnityEngine.GameObject);
 			RemoveF = GameObject.FindWithTag("G_MenuColors");
 			UnityEngine.GUITexture RemoveFGraphics = default(UnityEngine.GUITexture);
 			RemoveFGraphics = RemoveF.guiTexture;
-			((Behaviour)(RemoveFGraphics)).enabled = false;
+			RemoveFGraphics.enabled = false;
 		}
 		if (gameObject.tag == "G_MenuColors")
 		{
@@ -232,7 +232,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] blueObjects = Blue;
 				int blueIndex = 0;
-				for (; blueIndex < ((System.Array)(blueObjects)).Length; blueIndex++ )
+				for (; blueIndex < blueObjects.Length; blueIndex++ )
 				{
 					UnityEngine.GameObject yellows = blueObjects[blueIndex];
 					Object.Destroy(yellows);
@@ -242,7 +242,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] yellowObjects = Yellow;
 				int yellowIndex = 0;
-				for (; yellowIndex < ((System.Array)(yellowObjects)).Length; yellowIndex++ )
+				for (; yellowIndex < yellowObjects.Length; yellowIndex++ )
 				{
 					UnityEngine.GameObject yellows = yellowObjects[yellowIndex];
 					Object.Destroy(yellows);
@@ -252,7 +252,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] greenObjects = Green;
 				int greenIndex = 0;
-				for (; greenIndex < ((System.Array)(greenObjects)).Length; greenIndex++ )
+				for (; greenIndex < greenObjects.Length; greenIndex++ )
 				{
 					UnityEngine.GameObject greens = greenObjects[greenIndex];
 					Object.Destroy(greens);
@@ -262,7 +262,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] redObjects = Red;
 				int redIndex = 0;
-				for (; redIndex < ((System.Array)(redObjects)).Length; redIndex++ )
+				for (; redIndex < redObjects.Length; redIndex++ )
 				{
 					UnityEngine.GameObject greens = redObjects[redIndex];
 					Object.Destroy(greens);
@@ -272,7 +272,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] orangeObjects = Orange;
 				int orangeIndex = 0;
-				for (; orangeIndex < ((System.Array)(orangeObjects)).Length; orangeIndex++ )
+				for (; orangeIndex < orangeObjects.Length; orangeIndex++ )
 				{
 					UnityEngine.GameObject greens = orangeObjects[orangeIndex];
 					Object.Destroy(greens);
@@ -282,7 +282,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] indigoObjects = Indigo;
 				int indigoIndex = 0;
-				for (; indigoIndex < ((System.Array)(indigoObjects)).Length; indigoIndex++ )
+				for (; indigoIndex < indigoObjects.Length; indigoIndex++ )
 				{
 					UnityEngine.GameObject evil = indigoObjects[indigoIndex];
 					Object.Destroy(evil);
@@ -292,7 +292,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] violetObjects = Violet;
 				int violetIndex = 0;
-				for (; violetIndex < ((System.Array)(violetObjects)).Length; violetIndex++ )
+				for (; violetIndex < violetObjects.Length; violetIndex++ )
 				{
 					UnityEngine.GameObject evil = violetObjects[violetIndex];
 					Object.Destroy(evil);
@@ -302,7 +302,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] whiteObjects = White;
 				int whiteIndex = 0;
-				for (; whiteIndex < ((System.Array)(whiteObjects)).Length; whiteIndex++ )
+				for (; whiteIndex < whiteObjects.Length; whiteIndex++ )
 				{
 					UnityEngine.GameObject evil = whiteObjects[whiteIndex];
 					Object.Destroy(evil);
@@ -312,7 +312,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] magentaObjects = Magenta;
 				int magentaIndex = 0;
-				for (; magentaIndex < ((System.Array)(magentaObjects)).Length; magentaIndex++ )
+				for (; magentaIndex < magentaObjects.Length; magentaIndex++ )
 				{
 					UnityEngine.GameObject greens = magentaObjects[magentaIndex];
 					Object.Destroy(greens);
@@ -322,7 +322,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] pinkObjects = Pink;
 				int pinkIndex = 0;
-				for (; pinkIndex < ((System.Array)(pinkObjects)).Length; pinkIndex++ )
+				for (; pinkIndex < pinkObjects.Length; pinkIndex++ )
 				{
 					UnityEngine.GameObject greens = pinkObjects[pinkIndex];
 					Object.Destroy(greens);
@@ -332,7 +332,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] turquoiseObjects = Turquoise;
 				int turquoiseIndex = 0;
-				for (; turquoiseIndex < ((System.Array)(turquoiseObjects)).Length; turquoiseIndex++ )
+				for (; turquoiseIndex < turquoiseObjects.Length; turquoiseIndex++ )
 				{
 					UnityEngine.GameObject evil = turquoiseObjects[turquoiseIndex];
 					Object.Destroy(evil);
@@ -342,7 +342,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.GameObject[] particleObjects = Particle_End;
 				int particleIndex = 0;
-				for (; particleIndex < ((System.Array)(particleObjects)).Length; particleIndex++ )
+				for (; particleIndex < particleObjects.Length; particleIndex++ )
 				{
 					UnityEngine.GameObject particle = particleObjects[particleIndex];
 					Object.Destroy(particle);
@@ -365,7 +365,7 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			CamerasubScript = UnityScript.Lang.UnityRuntimeServices.Invoke(Camerasub, "GetComponent", new object[] {
 				"MouseLook"}, typeof(MonoBehaviour));
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(CamerasubScript, "enabled", true);
-			((GUITexture)(((Component)(this)).guiTexture)).enabled = false;
+			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuMain");
 			RemoveAGraphics = UnityScript.Lang.UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
@@ -376,32 +376,32 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			UnityEngine.GUITexture RemoveCGraphics = default(UnityEngine.GUITexture);
 			RemoveCGraphics = RemoveC.guiTexture;
-			((Behaviour)(RemoveCGraphics)).enabled = false;
+			RemoveCGraphics.enabled = false;
 			UnityEngine.GameObject RemoveE = default(UnityEngine.GameObject);
 			RemoveE = GameObject.FindWithTag("G_MenuQuit");
 			UnityEngine.GUITexture RemoveEGraphics = default(UnityEngine.GUITexture);
 			RemoveEGraphics = RemoveE.guiTexture;
-			((Behaviour)(RemoveEGraphics)).enabled = false;
+			RemoveEGraphics.enabled = false;
 			UnityEngine.GameObject RemoveF = default(UnityEngine.GameObject);
 			RemoveF = GameObject.FindWithTag("G_MenuResume");
 			UnityEngine.GUITexture RemoveFGraphics = default(UnityEngine.GUITexture);
 			RemoveFGraphics = RemoveF.guiTexture;
-			((Behaviour)(RemoveFGraphics)).enabled = false;
+			RemoveFGraphics.enabled = false;
 			UnityEngine.GameObject GetGraphicA = default(UnityEngine.GameObject);
 			GetGraphicA = GameObject.FindWithTag("G_Colorwheel");
 			UnityEngine.GUITexture GetGraphicGraphicsA = default(UnityEngine.GUITexture);
 			GetGraphicGraphicsA = GetGraphicA.guiTexture;
-			((Behaviour)(GetGraphicGraphicsA)).enabled = false;
+			GetGraphicGraphicsA.enabled = false;
 			UnityEngine.GameObject TextA = default(UnityEngine.GameObject);
 			TextA = GameObject.FindWithTag("T_Colorpoints");
 			UnityEngine.GUIText ShowTextA = default(UnityEngine.GUIText);
 			ShowTextA = TextA.guiText;
-			((Behaviour)(ShowTextA)).enabled = false;
+			ShowTextA.enabled = false;
 		}
 		if (gameObject.tag == "G_MenuMain")
 		{
 			Screen.showCursor = false;
-			((GUITexture)(((Component)(this)).guiTexture)).enabled = false;
+			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuResume");
 			RemoveAGraphics = UnityScript.Lang.UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
@@ -412,26 +412,26 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			UnityEngine.GUITexture RemoveCGraphics = default(UnityEngine.GUITexture);
 			RemoveCGraphics = RemoveC.guiTexture;
-			((Behaviour)(RemoveCGraphics)).enabled = false;
+			RemoveCGraphics.enabled = false;
 			UnityEngine.GameObject RemoveE = default(UnityEngine.GameObject);
 			RemoveE = GameObject.FindWithTag("G_MenuQuit");
 			UnityEngine.GUITexture RemoveEGraphics = default(UnityEngine.GUITexture);
 			RemoveEGraphics = RemoveE.guiTexture;
-			((Behaviour)(RemoveEGraphics)).enabled = false;
+			RemoveEGraphics.enabled = false;
 			UnityEngine.GameObject RemoveF = default(UnityEngine.GameObject);
 			RemoveF = GameObject.FindWithTag("G_MenuColors");
 			UnityEngine.GUITexture RemoveFGraphics = default(UnityEngine.GUITexture);
 			RemoveFGraphics = RemoveF.guiTexture;
-			((Behaviour)(RemoveFGraphics)).enabled = false;
-			((Component)(this)).audio.PlayOneShot(AudioOnclick);
-			((Component)(Camera.main)).SendMessage("fadeOut");
-			yield return ((new UnityEngine.WaitForSeconds(((float)2))) );
+			RemoveFGraphics.enabled = false;
+			audio.PlayOneShot(AudioOnclick);
+			Camera.main.SendMessage("fadeOut");
+			yield return new UnityEngine.WaitForSeconds(2f);
 			Application.LoadLevel(1);
 		}
 		if (gameObject.tag == "G_MenuRestart")
 		{
 			Screen.showCursor = false;
-			((GUITexture)(((Component)(this)).guiTexture)).enabled = false;
+			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuResume");
 			RemoveAGraphics = UnityScript.Lang.UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
@@ -442,27 +442,27 @@ public  class NT_Menu_Escape : UnityEngine.MonoBehaviour
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			UnityEngine.GUITexture RemoveCGraphics = default(UnityEngine.GUITexture);
 			RemoveCGraphics = RemoveC.guiTexture;
-			((Behaviour)(RemoveCGraphics)).enabled = false;
+			RemoveCGraphics.enabled = false;
 			UnityEngine.GameObject RemoveE = default(UnityEngine.GameObject);
 			RemoveE = GameObject.FindWithTag("G_MenuQuit");
 			UnityEngine.GUITexture RemoveEGraphics = default(UnityEngine.GUITexture);
 			RemoveEGraphics = RemoveE.guiTexture;
-			((Behaviour)(RemoveEGraphics)).enabled = false;
+			RemoveEGraphics.enabled = false;
 			UnityEngine.GameObject RemoveF = default(UnityEngine.GameObject);
 			RemoveF = GameObject.FindWithTag("G_MenuColors");
 			UnityEngine.GUITexture RemoveFGraphics = default(UnityEngine.GUITexture);
 			RemoveFGraphics = RemoveF.guiTexture;
-			((Behaviour)(RemoveFGraphics)).enabled = false;
-			((Component)(this)).audio.PlayOneShot(AudioOnclick);
-			((Component)(Camera.main)).SendMessage("fadeOut");
-			yield return ((new UnityEngine.WaitForSeconds(((float)2))) );
+			RemoveFGraphics.enabled = false;
+			audio.PlayOneShot(AudioOnclick);
+			Camera.main.SendMessage("fadeOut");
+			yield return new UnityEngine.WaitForSeconds(2f);
 			Application.LoadLevel(2);
 		}
 		if (gameObject.tag == "G_MenuQuit")
 		{
-			((Component)(this)).audio.PlayOneShot(AudioOnclick);
-			((Component)(Camera.main)).SendMessage("fadeOut");
-			yield return ((new UnityEngine.WaitForSeconds(((float)2))) );
+			audio.PlayOneShot(AudioOnclick);
+			Camera.main.SendMessage("fadeOut");
+			yield return new UnityEngine.WaitForSeconds(2f);
 			Application.Quit();
 			MonoBehaviour.print("Quit");
 		}

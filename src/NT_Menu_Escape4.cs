@@ -186,14 +186,14 @@ public class NT_Menu_Escape4 : MonoBehaviour
 			// order carries no dependency.
 			Playersub = GameObject.FindWithTag("Player");
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"CharacterMotor"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)false);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", false);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)false);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", false);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"FPSInputController"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)false);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", false);
 			Camerasub = GameObject.FindWithTag("MainCamera");
 			CamerasubScript = UnityRuntimeServices.Invoke(Camerasub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(CamerasubScript, "enabled", (object)false);
+			RuntimeServices.SetProperty(CamerasubScript, "enabled", false);
 			print("Escape");
 		}
 	}
@@ -221,21 +221,21 @@ public class NT_Menu_Escape4 : MonoBehaviour
 			Screen.lockCursor = true;
 			Playersub = GameObject.FindWithTag("Player");
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"CharacterMotor"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"FPSInputController"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			Camerasub = GameObject.FindWithTag("MainCamera");
 			CamerasubScript = UnityRuntimeServices.Invoke(Camerasub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(CamerasubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(CamerasubScript, "enabled", true);
 			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuMain");
 			RemoveAGraphics = UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
-			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
 			RemoveB = GameObject.FindWithTag("G_MenuRestart");
 			RemoveBGraphics = UnityRuntimeServices.GetProperty(RemoveB, "guiTexture");
-			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", false);
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			RemoveCGraphics = RemoveC.guiTexture;
 			RemoveCGraphics.enabled = false;
@@ -295,24 +295,24 @@ public class NT_Menu_Escape4 : MonoBehaviour
 			Screen.lockCursor = true;
 			Playersub = GameObject.FindWithTag("Player");
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"CharacterMotor"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			PlayersubScript = UnityRuntimeServices.Invoke(Playersub, "GetComponent", new object[1]{"FPSInputController"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(PlayersubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(PlayersubScript, "enabled", true);
 			Camerasub = GameObject.FindWithTag("MainCamera");
 			CamerasubScript = UnityRuntimeServices.Invoke(Camerasub, "GetComponent", new object[1]{"MouseLook"}, typeof(MonoBehaviour));
-			RuntimeServices.SetProperty(CamerasubScript, "enabled", (object)true);
+			RuntimeServices.SetProperty(CamerasubScript, "enabled", true);
 			// The hide list here names G_MenuResume instead of G_MenuColors, because this object
 			// is the colours button and hides itself through guiTexture. The branch also hides the
 			// colour wheel and the colour points text.
 			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuMain");
 			RemoveAGraphics = UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
-			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
 			RemoveB = GameObject.FindWithTag("G_MenuRestart");
 			RemoveBGraphics = UnityRuntimeServices.GetProperty(RemoveB, "guiTexture");
-			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", false);
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			RemoveCGraphics = RemoveC.guiTexture;
 			RemoveCGraphics.enabled = false;
@@ -339,10 +339,10 @@ public class NT_Menu_Escape4 : MonoBehaviour
 			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuResume");
 			RemoveAGraphics = UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
-			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
 			RemoveB = GameObject.FindWithTag("G_MenuRestart");
 			RemoveBGraphics = UnityRuntimeServices.GetProperty(RemoveB, "guiTexture");
-			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", false);
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			RemoveCGraphics = RemoveC.guiTexture;
 			RemoveCGraphics.enabled = false;
@@ -366,10 +366,10 @@ public class NT_Menu_Escape4 : MonoBehaviour
 			guiTexture.enabled = false;
 			RemoveA = GameObject.FindWithTag("G_MenuResume");
 			RemoveAGraphics = UnityRuntimeServices.GetProperty(RemoveA, "guiTexture");
-			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveAGraphics, "enabled", false);
 			RemoveB = GameObject.FindWithTag("G_MenuMain");
 			RemoveBGraphics = UnityRuntimeServices.GetProperty(RemoveB, "guiTexture");
-			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", (object)false);
+			RuntimeServices.SetProperty(RemoveBGraphics, "enabled", false);
 			RemoveC = GameObject.FindWithTag("G_MenuTree_Pause");
 			RemoveCGraphics = RemoveC.guiTexture;
 			RemoveCGraphics.enabled = false;

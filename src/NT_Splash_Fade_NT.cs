@@ -13,9 +13,9 @@ public class NT_Splash_Fade_NT : UnityEngine.MonoBehaviour {
     #region Methods
     
     public virtual  System.Collections.IEnumerator  Start (  )  {
-        yield return new UnityEngine.WaitForSeconds((float)3);
+        yield return new UnityEngine.WaitForSeconds(3f);
         // The fade runs on Fade.use, so it keeps going after this Start ends.
-        Fade.use.StartCoroutine_Auto(Fade.use.Alpha((UnityEngine.Object)this.guiTexture, 1f, (float)0, 1f));
+        Fade.use.StartCoroutine_Auto(Fade.use.Alpha(this.guiTexture, 1f, 0f, 1f));
         yield break;
     }
     #endregion

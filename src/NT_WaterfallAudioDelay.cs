@@ -13,7 +13,7 @@ public class NT_WaterfallAudioDelay : UnityEngine.MonoBehaviour {
     #region Methods
     
     public virtual  System.Collections.IEnumerator  Start (  )  {
-        yield return new UnityEngine.WaitForSeconds((float)4);
+        yield return new UnityEngine.WaitForSeconds(4f);
         // Needs an AudioSource component on the same GameObject.
         this.audio.Play();
         yield break;
