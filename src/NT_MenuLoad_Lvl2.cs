@@ -16,51 +16,21 @@ public class NT_MenuLoad_Lvl2 : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.Input.GetMouseButtonDown(0) && guiTexture.HitTest(UnityEngine.Input.mousePosition))
         {
-            UnityEngine.GameObject gameObject = UnityEngine.GameObject.FindWithTag("G_MenuResume");
-            UnityEngine.GUITexture guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_MenuRestart");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_MenuMain");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_Help");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_LogoGG");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_Quote02");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = true;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_MusicCredit");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_AlexMorrow");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = false;
-            UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuRestart");
-            UnityEngine.GUIText guiText = gameObject2.guiText;
-            guiText.enabled = false;
-            gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuResume");
-            guiText = gameObject2.guiText;
-            guiText.enabled = false;
-            gameObject2 = UnityEngine.GameObject.FindWithTag("T_MenuMain");
-            guiText = gameObject2.guiText;
-            guiText.enabled = false;
-            gameObject2 = UnityEngine.GameObject.FindWithTag("T_Help");
-            guiText = gameObject2.guiText;
-            guiText.enabled = false;
-            gameObject = UnityEngine.GameObject.FindWithTag("G_Loading");
-            guiTexture = gameObject.guiTexture;
-            guiTexture.enabled = true;
-            gameObject2 = UnityEngine.GameObject.FindWithTag("T_LoadingText");
-            guiText = gameObject2.guiText;
-            guiText.enabled = true;
+            UnityEngine.GameObject.FindWithTag("G_MenuResume").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_MenuRestart").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_MenuMain").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_MenuTree_Pause").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_Help").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_LogoGG").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_Quote02").guiTexture.enabled = true;
+            UnityEngine.GameObject.FindWithTag("G_MusicCredit").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_AlexMorrow").guiTexture.enabled = false;
+            UnityEngine.GameObject.FindWithTag("T_MenuRestart").guiText.enabled = false;
+            UnityEngine.GameObject.FindWithTag("T_MenuResume").guiText.enabled = false;
+            UnityEngine.GameObject.FindWithTag("T_MenuMain").guiText.enabled = false;
+            UnityEngine.GameObject.FindWithTag("T_Help").guiText.enabled = false;
+            UnityEngine.GameObject.FindWithTag("G_Loading").guiTexture.enabled = true;
+            UnityEngine.GameObject.FindWithTag("T_LoadingText").guiText.enabled = true;
             UnityEngine.Application.LoadLevel(2);
         }
     }
