@@ -285,26 +285,16 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 			RuntimeServices.SetProperty(GetComponent("CharacterMotor"), "enabled", false);
 			RuntimeServices.SetProperty(GetComponent("MouseLook"), "enabled", false);
 			RuntimeServices.SetProperty(GetComponent("FPSInputController"), "enabled", false);
-			GameObject gameObject = GameObject.FindWithTag("MainCamera");
-			RuntimeServices.SetProperty(gameObject.GetComponent("MouseLook"), "enabled", false);
-			GameObject gameObject2 = GameObject.FindWithTag("Button_Continue");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Completed_Trek01"), "enabled", true);
-			GameObject gameObject3 = GameObject.FindWithTag("Button_NextLevel");
-			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed_Trek01"), "enabled", true);
-			gameObject3 = GameObject.FindWithTag("MenuTree_Completed");
-			RuntimeServices.SetProperty(gameObject3.GetComponent("Menu_Completed_Trek01"), "enabled", true);
-			gameObject2 = GameObject.FindWithTag("Button_Menu");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
-			gameObject2 = GameObject.FindWithTag("Button_Restart");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
-			gameObject2 = GameObject.FindWithTag("Button_Resume");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
-			gameObject2 = GameObject.FindWithTag("MenuTree_Escape");
-			RuntimeServices.SetProperty(gameObject2.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
-			GameObject gameObject4 = GameObject.FindWithTag("Button_Quit");
-			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
-			gameObject4 = GameObject.FindWithTag("Button_Settings");
-			RuntimeServices.SetProperty(gameObject4.GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("MainCamera").GetComponent("MouseLook"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Continue").GetComponent("Menu_Completed_Trek01"), "enabled", true);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_NextLevel").GetComponent("Menu_Completed_Trek01"), "enabled", true);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("MenuTree_Completed").GetComponent("Menu_Completed_Trek01"), "enabled", true);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Menu").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Restart").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Resume").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("MenuTree_Escape").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Quit").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("Button_Settings").GetComponent("Menu_Escape_Menu_Trek01"), "enabled", false);
 			UnityEngine.Object.Instantiate(EndFirework, transform.position + transform.forward * 20f, transform.rotation);
 			Total = 150;
 		}
@@ -312,46 +302,46 @@ public class Aura_Collection_Manager_Treks : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("G_Collection_Bar");
+		GameObject collectionBar = GameObject.Find("G_Collection_Bar");
 		if (Total < 10)
 		{
-			gameObject.guiTexture.texture = h00;
+			collectionBar.guiTexture.texture = h00;
 		}
 		else if (Total < 20)
 		{
-			gameObject.guiTexture.texture = h10;
+			collectionBar.guiTexture.texture = h10;
 		}
 		else if (Total < 30)
 		{
-			gameObject.guiTexture.texture = h20;
+			collectionBar.guiTexture.texture = h20;
 		}
 		else if (Total < 40)
 		{
-			gameObject.guiTexture.texture = h30;
+			collectionBar.guiTexture.texture = h30;
 		}
 		else if (Total < 50)
 		{
-			gameObject.guiTexture.texture = h40;
+			collectionBar.guiTexture.texture = h40;
 		}
 		else if (Total < 60)
 		{
-			gameObject.guiTexture.texture = h50;
+			collectionBar.guiTexture.texture = h50;
 		}
 		else if (Total < 70)
 		{
-			gameObject.guiTexture.texture = h60;
+			collectionBar.guiTexture.texture = h60;
 		}
 		else if (Total < 80)
 		{
-			gameObject.guiTexture.texture = h70;
+			collectionBar.guiTexture.texture = h70;
 		}
 		else if (Total < 90)
 		{
-			gameObject.guiTexture.texture = h80;
+			collectionBar.guiTexture.texture = h80;
 		}
 		else if (Total > 89)
 		{
-			gameObject.guiTexture.texture = h90;
+			collectionBar.guiTexture.texture = h90;
 		}
 	}
 

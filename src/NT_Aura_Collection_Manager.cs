@@ -293,35 +293,35 @@ public virtual void Update ()
     {
 
 	
-	GameObject sbuster = GameObject.Find("G_ColorWheel");
+	GameObject colorWheel = GameObject.Find("G_ColorWheel");
 	
 	
     	if (Total < 10)
-    	sbuster.guiTexture.texture = h00;
+    	colorWheel.guiTexture.texture = h00;
     	else if (Total < 20)
-    	sbuster.guiTexture.texture = h10;
+    	colorWheel.guiTexture.texture = h10;
     	else if (Total < 30)
-    	sbuster.guiTexture.texture = h20;
+    	colorWheel.guiTexture.texture = h20;
     	else if (Total < 40)
-    	sbuster.guiTexture.texture = h30;
+    	colorWheel.guiTexture.texture = h30;
     	else if (Total < 50)
-    	sbuster.guiTexture.texture = h40;
+    	colorWheel.guiTexture.texture = h40;
     	else if (Total < 60)
-    	sbuster.guiTexture.texture = h50;
+    	colorWheel.guiTexture.texture = h50;
     	else if (Total < 70)
-    	sbuster.guiTexture.texture = h60;
+    	colorWheel.guiTexture.texture = h60;
     	else if (Total < 80)
-    	sbuster.guiTexture.texture = h70;
+    	colorWheel.guiTexture.texture = h70;
     	else if (Total < 90)
-    	sbuster.guiTexture.texture = h80;
+    	colorWheel.guiTexture.texture = h80;
     	else if (Total < 90)
-    	sbuster.guiTexture.texture = h90;
+    	colorWheel.guiTexture.texture = h90;
 		else if (Total < 100)
-    	sbuster.guiTexture.texture = h90;
+    	colorWheel.guiTexture.texture = h90;
     	else if (Total > 99)
-    	sbuster.guiTexture.texture = h100;
+    	colorWheel.guiTexture.texture = h100;
     	else if (Total > 150)
-    	sbuster.guiTexture.texture = h100;    	     
+    	colorWheel.guiTexture.texture = h100;    	     
    
     }
     

@@ -333,57 +333,57 @@ public class NT_Aura_Collection_Manager3 : MonoBehaviour
 
     public virtual void Update()
     {
-        GameObject gameObject = GameObject.Find("G_ColorWheel");
+        GameObject colorWheel = GameObject.Find("G_ColorWheel");
         if (Total < 10)
-            gameObject.guiTexture.texture = h00;
+            colorWheel.guiTexture.texture = h00;
         else
         {
             if (Total < 20)
-                gameObject.guiTexture.texture = h10;
+                colorWheel.guiTexture.texture = h10;
             else
             {
                 if (Total < 30)
-                    gameObject.guiTexture.texture = h20;
+                    colorWheel.guiTexture.texture = h20;
                 else
                 {
                     if (Total < 40)
-                        gameObject.guiTexture.texture = h30;
+                        colorWheel.guiTexture.texture = h30;
                     else
                     {
                         if (Total < 50)
-                            gameObject.guiTexture.texture = h40;
+                            colorWheel.guiTexture.texture = h40;
                         else
                         {
                             if (Total < 60)
-                                gameObject.guiTexture.texture = h50;
+                                colorWheel.guiTexture.texture = h50;
                             else
                             {
                                 if (Total < 70)
-                                    gameObject.guiTexture.texture = h60;
+                                    colorWheel.guiTexture.texture = h60;
                                 else
                                 {
                                     if (Total < 80)
-                                        gameObject.guiTexture.texture = h70;
+                                        colorWheel.guiTexture.texture = h70;
                                     else
                                     {
                                         if (Total < 90)
-                                            gameObject.guiTexture.texture = h80;
+                                            colorWheel.guiTexture.texture = h80;
                                         else
                                         {
                                             if (Total < 90)
-                                                gameObject.guiTexture.texture = h90;
+                                                colorWheel.guiTexture.texture = h90;
                                             else
                                             {
                                                 if (Total < 100)
-                                                    gameObject.guiTexture.texture = h90;
+                                                    colorWheel.guiTexture.texture = h90;
                                                 else
                                                 {
                                                     if (Total > 99)
-                                                        gameObject.guiTexture.texture = h100;
+                                                        colorWheel.guiTexture.texture = h100;
                                                     else
                                                     {
                                                         if (Total > 150)
-                                                            gameObject.guiTexture.texture = h100;
+                                                            colorWheel.guiTexture.texture = h100;
                                                     }
                                                 }
                                             }

@@ -306,98 +306,70 @@ public class NT_Aura_Collection_Manager5 : MonoBehaviour
 			RuntimeServices.SetProperty(GetComponent("CharacterMotor"), "enabled", false);
 			RuntimeServices.SetProperty(GetComponent("MouseLook"), "enabled", false);
 			RuntimeServices.SetProperty(GetComponent("FPSInputController"), "enabled", false);
-			GameObject gameObject = GameObject.FindWithTag("MainCamera");
-			Component component = gameObject.GetComponent("MouseLook");
-			RuntimeServices.SetProperty(component, "enabled", false);
-			GameObject gameObject2 = GameObject.FindWithTag("G_MenuContinue");
-			Component component2 = gameObject2.GetComponent("NT_Menu_Complete5");
-			RuntimeServices.SetProperty(component2, "enabled", true);
-			GameObject gameObject3 = GameObject.FindWithTag("G_MenuMainComplete");
-			Component component3 = gameObject3.GetComponent("NT_Menu_Complete5");
-			RuntimeServices.SetProperty(component3, "enabled", true);
-			gameObject3 = GameObject.FindWithTag("G_MenuTree_Complete");
-			component3 = gameObject3.GetComponent("NT_Menu_Complete5");
-			RuntimeServices.SetProperty(component3, "enabled", true);
-			GameObject gameObject4 = GameObject.FindWithTag("G_MenuMainComplete");
-			GUITexture gUITexture = gameObject4.guiTexture;
-			gUITexture.enabled = true;
-			GameObject gameObject5 = GameObject.FindWithTag("G_MenuTree_Complete");
-			GUITexture gUITexture2 = gameObject5.guiTexture;
-			gUITexture2.enabled = true;
-			GameObject gameObject6 = GameObject.FindWithTag("G_MenuContinue");
-			GUITexture gUITexture3 = gameObject6.guiTexture;
-			gUITexture3.enabled = true;
-			GameObject gameObject7 = GameObject.FindWithTag("T_Completed");
-			GUIText gUIText = gameObject7.guiText;
-			gUIText.enabled = true;
-			GameObject gameObject8 = GameObject.FindWithTag("G_MenuMain");
-			Component component4 = gameObject8.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
-			gameObject8 = GameObject.FindWithTag("G_MenuRestart");
-			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
-			gameObject8 = GameObject.FindWithTag("G_MenuResume");
-			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
-			gameObject8 = GameObject.FindWithTag("G_MenuTree_Pause");
-			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
-			GameObject gameObject9 = GameObject.FindWithTag("G_MenuQuit");
-			component4 = gameObject9.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
-			gameObject8 = GameObject.FindWithTag("G_MenuColors");
-			component4 = gameObject8.GetComponent("NT_Menu_Escape5");
-			RuntimeServices.SetProperty(component4, "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("MainCamera").GetComponent("MouseLook"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuContinue").GetComponent("NT_Menu_Complete5"), "enabled", true);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuMainComplete").GetComponent("NT_Menu_Complete5"), "enabled", true);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuTree_Complete").GetComponent("NT_Menu_Complete5"), "enabled", true);
+			GameObject.FindWithTag("G_MenuMainComplete").guiTexture.enabled = true;
+			GameObject.FindWithTag("G_MenuTree_Complete").guiTexture.enabled = true;
+			GameObject.FindWithTag("G_MenuContinue").guiTexture.enabled = true;
+			GameObject.FindWithTag("T_Completed").guiText.enabled = true;
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuMain").GetComponent("NT_Menu_Escape5"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuRestart").GetComponent("NT_Menu_Escape5"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuResume").GetComponent("NT_Menu_Escape5"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuTree_Pause").GetComponent("NT_Menu_Escape5"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuQuit").GetComponent("NT_Menu_Escape5"), "enabled", false);
+			RuntimeServices.SetProperty(GameObject.FindWithTag("G_MenuColors").GetComponent("NT_Menu_Escape5"), "enabled", false);
 			Total = 150;
 		}
 	}
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("G_ColorWheel");
+		GameObject colorWheel = GameObject.Find("G_ColorWheel");
 		if (Total < 10)
 		{
-			gameObject.guiTexture.texture = h00;
+			colorWheel.guiTexture.texture = h00;
 		}
 		else if (Total < 20)
 		{
-			gameObject.guiTexture.texture = h10;
+			colorWheel.guiTexture.texture = h10;
 		}
 		else if (Total < 30)
 		{
-			gameObject.guiTexture.texture = h20;
+			colorWheel.guiTexture.texture = h20;
 		}
 		else if (Total < 40)
 		{
-			gameObject.guiTexture.texture = h30;
+			colorWheel.guiTexture.texture = h30;
 		}
 		else if (Total < 50)
 		{
-			gameObject.guiTexture.texture = h40;
+			colorWheel.guiTexture.texture = h40;
 		}
 		else if (Total < 60)
 		{
-			gameObject.guiTexture.texture = h50;
+			colorWheel.guiTexture.texture = h50;
 		}
 		else if (Total < 70)
 		{
-			gameObject.guiTexture.texture = h60;
+			colorWheel.guiTexture.texture = h60;
 		}
 		else if (Total < 80)
 		{
-			gameObject.guiTexture.texture = h70;
+			colorWheel.guiTexture.texture = h70;
 		}
 		else if (Total < 90)
 		{
-			gameObject.guiTexture.texture = h80;
+			colorWheel.guiTexture.texture = h80;
 		}
 		else if (Total < 100)
 		{
-			gameObject.guiTexture.texture = h90;
+			colorWheel.guiTexture.texture = h90;
 		}
 		else if (Total > 99)
 		{
-			gameObject.guiTexture.texture = h100;
+			colorWheel.guiTexture.texture = h100;
 		}
 	}
 

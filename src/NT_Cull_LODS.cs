@@ -7,9 +7,9 @@ public class NT_Cull_LODS : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		float[] array = new float[32];
-		array[8] = 75;
-		camera.layerCullDistances = array;
+		float[] distances = new float[32];
+		distances[8] = 75;
+		camera.layerCullDistances = distances;
 	}
 
 	public virtual void Main()
