@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11 to 20: fades, music link, waterfall, whales, wandering, spin, follow, particles, cull distance.</summary>
+/// <summary>Fades, music link, waterfall, whales, wandering, spin, follow, particles, cull distance.</summary>
 public class EffectsTests : SceneTest
 {
     private static GameObject Faded<T>() where T : MonoBehaviour, new()

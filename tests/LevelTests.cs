@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1, 2, 4 and 6: orb collection, level completion, the complete menu and the escape menu of levels 1 to 5.</summary>
+/// <summary>Orb collection, level completion, the complete menu and the escape menu of levels 1 to 5.</summary>
 public class LevelTests : SceneTest
 {
     private static readonly string[] Escapes = { "", "NT_Menu_Escape", "NT_Menu_Escape2", "NT_Menu_Escape3", "NT_Menu_Escape4", "NT_Menu_Escape5" };

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: the desktop main menu.</summary>
+/// <summary>The desktop main menu.</summary>
 public class MainMenuTests : SceneTest
 {
     private static void MainMenu()

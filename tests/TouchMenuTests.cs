@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 and 10: the touch version's main menu and its pause menus.</summary>
+/// <summary>The touch version's main menu and its pause menus.</summary>
 public class TouchMenuTests : SceneTest
 {
     /// <summary>

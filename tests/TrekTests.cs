@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3, 5 and 7: trek collection and completion, the trek completion menu and the trek escape menu.</summary>
+/// <summary>Trek collection and completion, the trek completion menu and the trek escape menu.</summary>
 public class TrekTests : SceneTest
 {
     public static readonly string[] EscapeButtons = { "Button_Menu", "Button_Restart", "Button_Resume", "MenuTree_Escape", "Button_Quit", "Button_Settings" };
